@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using cn.fennonex.desktop.fenxiao.service.protocol;
+using cn.fennonex.desktop.fenxiao.service.protocol.request;
+using cn.fennonex.desktop.fenxiao.service.protocol.response;
+using cn.fennonex.desktop.fenxiao.service.protocol.status;
+using FennoNex.Common.SOA;
+using FennoNex.Material.ServiceDataContract.User;
+using System.Transactions;
+using cn.fennonex.desktop.fenxiao.service.model.user;
+using cn.fennonex.desktop.general.protocol.request.common;
+using FennoNex.Material.ServiceDataContract.Exceptions;
+using FennoNex.Common.Exceptions;
+using FennoNex.Common;
+using cn.fennonex.desktop.general.service.schedule;
+using cn.fennonex.desktop.fenxiao.service.store.invoke;
+using FennoNex.Material.ServiceDataContract.OTO;
+using FennoNex.Material.ServiceDataContract;
+using cn.fennonex.desktop.fenxiao.service.business.block;
+using cn.fennonex.desktop.fenxiao.service.business.module;
+using cn.fennonex.desktop.fenxiao.service.protocol.status.user;
+using System.ServiceModel;
+using cn.fennonex.desktop.fenxiao.service.protocol.exts;
+using cn.fennonex.desktop.fenxiao.service.store;
+using cn.fennonex.desktop.fenxiao.service.model;
+using cn.fennonex.desktop.fenxiao.service.protocol.response.user;
+using cn.fennonex.desktop.fenxiao.service.protocol.request.user;
+
+namespace cn.fennonex.desktop.fenxiao.service.business.module.user
+{
+    /// <summary>
+    /// 获取最新版本号
+    /// </summary>
+    [BusinessModule(Name = "GETCURRENTVERSION",
+        UserLevel = UserLevel.NORMAL,
+        Description = "获取最新版本号",
+        BlockType = typeof(UserBlock))]
+    public class GetCurrentVersionModule : BusinessModule
+    {
+        /// <summary>
+        /// The context must be a BusinessModuleExecuteContext. Anything else throws, and the outer
+        /// catch swallows it, so neither OnExecuted nor OnException runs.
+        /// </summary>
+        protected override void Execute(object context)
+        {
+            try
+            {
+                BusinessModuleExecuteContext c;
+                if (context != null && context is BusinessModuleExecuteContext)
+                {
+                    c = (BusinessModuleExecuteContext)context;
+                }
+                else
+                {
+                    throw new InvalidOperationException("无法识别的上下文参数,必须为BusinessModuleExecuteContext");
+                }
+
+                // Exceptions from OnExecute, the invoke or OnExecuted are passed to OnException
+                // together with the block type, the module name and the message.
+                try
+                {
+                    //执行模块之前执行方法
+                    OnExecute(c);
+                    //返回的结果集对象
+                    Dictionary<string, object> ptes = new Dictionary<string, object>();
+                    //结果代码
+                    BusinessModuleExecuteResult result = BusinessModuleExecuteResult.SUCCESS;
+                    //当前请求的参数转化成该模块的参数类型
+                    var item = c.CurrentParameters["request"] as GetCurrentVersionRequest;
+                    // If the "request" entry is not a GetCurrentVersionRequest, item is null and
+                    // is passed on as null.
+                    var queryPrice = WSAgent.Invoke(RequestType.GetCurrentVersion.Name, item);
+
+                    // A null reply sets ERROR_STATUS and leaves ptes empty. OnExecuted still runs
+                    // with that result.
+                    if (queryPrice == null)
+                    {
+                        result = BusinessModuleExecuteResult.ERROR_STATUS;
+                    }
+                    else
+                    {
+                        // A reply of another type makes response null. That null is still added
+                        // under "response" and the result stays SUCCESS.
+                        GetCurrentVersionResponse response = queryPrice as GetCurrentVersionResponse;
+                        ptes.Add("response", response);
+
+                    }
+                    //调用模块执行完毕前执行的方法，实际模型尽量在这里做状态的变更和相关异常的捕获。
+                    OnExecuted(c, result, ptes);
+                }
+                catch (Exception ex)
+                {
+                    //如果有异常调用异常方法，实际模型尽量在这里做异常的捕获。
+                    OnException(ex, string.Format("业务端发生异常，模块:{0}[{1}],原因:{2}。", ModuleInfo.BlockType, ModuleInfo.Name, ex.Message), c);
+                }  
+            }
+            catch (Exception)
+            {
+            
+            }
+        }
+    }
+}

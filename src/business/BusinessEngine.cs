@@ -4,28 +4,29 @@ using cn.fennonex.desktop.fenxiao.service.business.module.user;
 using cn.fennonex.desktop.fenxiao.service.model;
 using cn.fennonex.desktop.fenxiao.service.model.user;
 using cn.fennonex.desktop.fenxiao.service.protocol.request;
-using cn.fennonex.desktop.fenxiao.service.utils.cache;
 using cn.fennonex.desktop.fenxiao.service.utils.config;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Serialization;
-using cn.fennonex.desktop.fenxiao.service.function;
-using cn.fennonex.desktop.fenxiao.service.business.module.tradeordercache;
 using cn.fennonex.desktop.fenxiao.service.protocol.response;
 using cn.fennonex.desktop.fenxiao.service.protocol;
-using cn.fennonex.desktop.fenxiao.service.business.module.merchant;
-using cn.fennonex.desktop.fenxiao.service.business.module.tradeorder;
-using cn.fennonex.desktop.fenxiao.service.protocol.cache;
-using cn.fennonex.desktop.fenxiao.service.business.module.agentapi;
-using cn.fennonex.desktop.fenxiao.service.business.module.agentapi.mpos;
-using cn.fennonex.desktop.fenxiao.service.business.module.agentapi.taobao;
 
 namespace cn.fennonex.desktop.fenxiao.service.business
 {
     public class BusinessEngine : BusinessPart
     {
+        /// <summary>
+        /// 用户组块名称
+        /// </summary>
+        public const string BUSINESS_NAME_USER = "USER";
+
+        /// <summary>
+        /// 用户注销模块名称
+        /// </summary>
+        public const string BUSINESS_USER_LOGINOUT = "LOGOUT";
+
         //attach
         private Dictionary<KeyValuePair<object, KeyValuePair<BusinessEventHandlerAttribute, MethodInfo>>, Delegate> AttachedDelegates;
         //attach
@@ -177,12 +178,12 @@ namespace cn.fennonex.desktop.fenxiao.service.business
                     }
                     else
                     {
-                        throw new Exception(String.Format("当前用户无权限执行“{1}”组块的“{0}”模块！", block, module));
+                        throw new Exception(String.Format("当前用户无权限执行“{0}”组块的“{1}”模块！", block, module));
                     }
                 }
                 else
                 {
-                    throw new Exception(String.Format("引擎不存在名为“{1}”的组块，该组块也不存在名为“{0}”的模块", block, module));
+                    throw new Exception(String.Format("引擎不存在名为“{0}”的组块，该组块也不存在名为“{1}”的模块", block, module));
                 }
             }
             catch (Exception _exception)
@@ -238,9 +239,9 @@ namespace cn.fennonex.desktop.fenxiao.service.business
                         }
                         else if (_h.Key.EventArgsType.Equals(typeof(BusinessModuleExecuteEventArgs)))
                         {
-                            _d2 = Delegate.CreateDelegate(_module_target.GetType().GetEvent("WorkExecutingEvent").EventHandlerType, target, _h.Value.Name);
+                            _d2 = Delegate.CreateDelegate(_module_target.GetType().GetEvent("ExecuteEvent").EventHandlerType, target, _h.Value.Name);
                             this.AttachedDelegates.Add(new KeyValuePair<object, KeyValuePair<BusinessEventHandlerAttribute, MethodInfo>>(target, _h), _d2);
-                            _module_target.GetType().GetEvent("WorkExecutingEvent").AddEventHandler(_module_target, _d2);
+                            _module_target.GetType().GetEvent("ExecuteEvent").AddEventHandler(_module_target, _d2);
                         }
                     }
                     else{continue;}
@@ -278,7 +279,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business
                     }
                     if (_t.Key.Value.Key.EventArgsType.Equals(typeof(BusinessModuleExecuteEventArgs)))
                     {
-                        _module_target.GetType().GetEvent("WorkExecutingEvent").RemoveEventHandler(_module_target, _t.Value);
+                        _module_target.GetType().GetEvent("ExecuteEvent").RemoveEventHandler(_module_target, _t.Value);
                     }
                     this.AttachedDelegates.Remove(_t.Key);
                 }

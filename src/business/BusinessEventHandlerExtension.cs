@@ -1,4 +1,3 @@
-using cn.fennonex.desktop.fenxiao.service.business.module.app;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

@@ -81,7 +81,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model
             get
             {
                 // UserLevel is combined as bit flags. The result starts at NORMAL and each check
-                // ORs one flag in, and UserTypeString tests each flag by comparing against NORMAL.
+                // ORs one flag in, and UserTypeString tests whether each flag is present.
                 UserLevel level = cn.fennonex.desktop.fenxiao.service.model.user.UserLevel.NORMAL;
 
                 // 登录
@@ -140,15 +140,15 @@ namespace cn.fennonex.desktop.fenxiao.service.model
             {
 
                 // 显示用户类型
-                if ((this.UserLevel & UserLevel.SUPPLY) != UserLevel.NORMAL) // 供应商
+                if ((this.UserLevel & UserLevel.SUPPLY) != 0) // 供应商
                 {
                     return @"供应商感谢您使用示例网商通，如果在使用过程中存在任何问题，欢迎通过示例网客服热线400-000-0000进行意见反馈，我们会根据您的意见不断完善软件功能，提供更好的服务";
                 }
-                else if ((this.UserLevel & UserLevel.SALE) != UserLevel.NORMAL) // 销售商
+                else if ((this.UserLevel & UserLevel.SALE) != 0) // 销售商
                 {
                     return @"销售商感谢您使用示例网商通，如果在使用过程中存在任何问题，欢迎通过示例网客服热线400-000-0000进行意见反馈，我们会根据您的意见不断完善软件功能，提供更好的服务";
                 }
-                else if ((this.UserLevel & UserLevel.TRIAL) != UserLevel.NORMAL) // 试用用户
+                else if ((this.UserLevel & UserLevel.TRIAL) != 0) // 试用用户
                 {
                     return @"试用用户感谢您使用示例网商通，如果在使用过程中存在任何问题，欢迎通过示例网客服热线400-000-0000进行意见反馈，我们会根据您的意见不断完善软件功能，提供更好的服务";
                 }

@@ -24,6 +24,6 @@ namespace cn.fennonex.desktop.fenxiao.service.utils
 
         public readonly static string TAOBAO_FALLBACK_URL_HEAD = String.Format(@"https://{0}.galvarel.com:442/taobao-fwgw-fenxiao", GlobalConfigProvider.MIREVO_CONFIG_TAOBAO_IP);
 
-        public readonly static string TAOBAO_API_URL = String.Format("https://gw.api.taobao.com/router/rest");
+        public readonly static string TAOBAO_API_URL = GlobalConfigProvider.MIREVO_CONFIG_TAOBAO_API_URL ?? String.Format("https://gw.api.taobao.com/router/rest");
     }
 }

@@ -1,6 +1,5 @@
 using cn.fennonex.desktop.fenxiao.service.business.module;
 using cn.fennonex.desktop.fenxiao.service.model.user;
-using cn.fennonex.desktop.fenxiao.service.utils.log;
 
 namespace cn.fennonex.desktop.fenxiao.service.business.block
 {

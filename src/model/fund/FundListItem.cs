@@ -1,5 +1,4 @@
 using System;
-using cn.fennonex.desktop.fenxiao.service.model.ic;
 using cn.fennonex.desktop.fenxiao.service.protocol.response;
 using System.Xml.Serialization;
 using System.Reflection;

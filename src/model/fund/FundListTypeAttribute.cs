@@ -1,11 +1,7 @@
 using System;
 using cn.fennonex.desktop.fenxiao.service.protocol.status;
-using FennoNex.Material.ServiceDataContract.Exceptions;
 using cn.fennonex.desktop.fenxiao.service.protocol.response;
 using cn.fennonex.desktop.fenxiao.service.protocol.request;
-using cn.fennonex.desktop.general.protocol.request.common;
-using cn.fennonex.desktop.fenxiao.service.protocol.status.common;
-using cn.fennonex.desktop.fenxiao.service.protocol.status.user;
 namespace cn.fennonex.desktop.fenxiao.service.model.fund
 {
     /// <summary>

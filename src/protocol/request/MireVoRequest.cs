@@ -10,7 +10,6 @@ using cn.fennonex.desktop.fenxiao.service.utils.config;
 using cn.fennonex.desktop.fenxiao.service.utils;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using cn.fennonex.desktop.fenxiao.service.exception;
 
 namespace cn.fennonex.desktop.fenxiao.service.protocol.request
 {
@@ -100,7 +99,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetServiceUrl(IConfigUtils configUtils)
         {
-            return string.Format("{0}{1}", configUtils.BASEURL, configUtils.SERVICEURL(ServiceName));
+            return string.Format("{0}{1}", configUtils.BASEURL, configUtils.SERVICEURL(RequestInformation.FullName));
         }
 
         /// <summary>

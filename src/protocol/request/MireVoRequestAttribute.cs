@@ -23,9 +23,26 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request
         }
 
         /// <summary>
+        /// 构造（以命名参数赋值）
+        /// </summary>
+        public MireVoRequestAttribute() : this(null, null)
+        {
+        }
+
+        /// <summary>
         /// 请求接口名称
         /// </summary>
         public string ServiceName { get; set; }
+
+        /// <summary>
+        /// 同 ServiceName
+        /// </summary>
+        public string ApiName { get { return ServiceName; } set { ServiceName = value; } }
+
+        /// <summary>
+        /// 同 ServiceName
+        /// </summary>
+        public string Method { get { return ServiceName; } set { ServiceName = value; } }
 
         /// <summary>
         /// 请求接口内部模块
@@ -55,5 +72,25 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request
         /// 请求接口描述
         /// </summary>
         public string ServiceDescription { get; set; }
+
+        /// <summary>
+        /// 同 ServiceDescription
+        /// </summary>
+        public string Description { get { return ServiceDescription; } set { ServiceDescription = value; } }
+
+        /// <summary>
+        /// 备注
+        /// </summary>
+        public string Remark { get; set; }
+
+        /// <summary>
+        /// 同 Remark
+        /// </summary>
+        public string Notes { get { return Remark; } set { Remark = value; } }
+
+        /// <summary>
+        /// 缓存策略（不使用）
+        /// </summary>
+        public string CachePolicy { get; set; }
     }
 }

@@ -13,6 +13,14 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request
         /// </summary>
         public string ParamKey { get; set; }
         /// <summary>
+        /// 同 ParamKey
+        /// </summary>
+        public string Name { get { return ParamKey; } set { ParamKey = value; } }
+        /// <summary>
+        /// 同 ParamKey
+        /// </summary>
+        public string ParamName { get { return ParamKey; } set { ParamKey = value; } }
+        /// <summary>
         /// 请求参数描述
         /// </summary>
         public string ParamDesc { get; set; }
@@ -29,23 +37,52 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request
                     this.ParamKey, ParamAlias, ParamDesc, ParamType.FullName, ParamMaxLength, ParamMinLength, IsMD5,
                     ParamRegExp, ParamRegDesc, ParamFormat);
             }
+            set { ParamDesc = value; }
         }
         /// <summary>
         /// 请求参数类型
         /// </summary>
         public Type ParamType { get; set; }
         /// <summary>
+        /// 同 ParamType
+        /// </summary>
+        public Type Type { get { return ParamType; } set { ParamType = value; } }
+        /// <summary>
+        /// 同 ParamType
+        /// </summary>
+        public Type dbType { get { return ParamType; } set { ParamType = value; } }
+        /// <summary>
         /// 请求参数最大长度
         /// </summary>
         public int ParamMaxLength { get; set; }
+        /// <summary>
+        /// 同 ParamMaxLength
+        /// </summary>
+        public int MaxLength { get { return ParamMaxLength; } set { ParamMaxLength = value; } }
         /// <summary>
         /// 请求参数最小长度
         /// </summary>
         public int ParamMinLength { get; set; }
         /// <summary>
+        /// 同 ParamMinLength
+        /// </summary>
+        public int MinLength { get { return ParamMinLength; } set { ParamMinLength = value; } }
+        /// <summary>
         /// 请求参数格式定义
         /// </summary>
         public string ParamFormat { get; set; }
+        /// <summary>
+        /// 同 ParamFormat
+        /// </summary>
+        public string String { get { return ParamFormat; } set { ParamFormat = value; } }
+        /// <summary>
+        /// 同 ParamFormat
+        /// </summary>
+        public string FormatString { get { return ParamFormat; } set { ParamFormat = value; } }
+        /// <summary>
+        /// 同 ParamFormat
+        /// </summary>
+        public string PageFormat { get { return ParamFormat; } set { ParamFormat = value; } }
 
         /// <summary>
         /// 请求参数格式
@@ -63,6 +100,10 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request
         /// 允许为空
         /// </summary>
         public bool AllowNull { get; set; }
+        /// <summary>
+        /// 必填（即不允许为空）
+        /// </summary>
+        public bool Required { get { return !AllowNull; } set { AllowNull = !value; } }
         /// <summary>
         /// 是否要MD5加密
         /// </summary>
@@ -83,6 +124,23 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request
         /// 是否在构造请求验证参数时用到的key值
         /// </summary>
         public string ApplyParam { get { return AliasApply ? ParamAlias : ParamKey; } }
+        /// <summary>
+        /// 以下为不使用的说明项
+        /// </summary>
+        public string Remark { get; set; }
+        public bool RemoveAfterAuthorize { get; set; }
+        public string PageScope { get; set; }
+        public string DefaultValue { get; set; }
+        public string CacheMode { get; set; }
+        public bool NeedCached { get; set; }
+        public bool IsSignature { get; set; }
+        public string SignatureOrder { get; set; }
+        /// <summary>
+        /// 实例化属性（以命名参数赋值）
+        /// </summary>
+        public MireVoRequestParameterAttribute() : this(null, typeof(string), 0, int.MaxValue)
+        {
+        }
         /// <summary>
         /// 实例化属性
         /// </summary>

@@ -2,18 +2,14 @@ using System;
 using System.Collections.Generic;
 using cn.fennonex.desktop.fenxiao.service.protocol.request;
 using cn.fennonex.desktop.fenxiao.service.protocol.response;
-using cn.fennonex.desktop.fenxiao.service.protocol.response.ware;
 using cn.fennonex.desktop.fenxiao.service.business.block;
 using FennoNex.Common.SOA;
 using cn.fennonex.desktop.fenxiao.service.business;
 using cn.fennonex.desktop.fenxiao.service.utils;
-using cn.fennonex.desktop.fenxiao.service.config;
 using FennoNex.Material.ServiceDataContract;
 using FennoNex.Material.ServiceDataContract.Wares;
 using cn.fennonex.desktop.fenxiao.service.model.user;
 using cn.fennonex.desktop.fenxiao.service.model;
-using FennoNex.Material.ServiceDataContract.Common;
-using cn.fennonex.desktop.fenxiao.service.model.ware;
 namespace cn.fennonex.desktop.fenxiao.service.business.module.shop
 {
     /// <summary>

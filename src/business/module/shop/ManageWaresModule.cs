@@ -19,7 +19,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.shop {
 
         protected override void Execute(object context) {
             try {
-                BusinessModuleExecuteContext executeContext = null;
+                BusinessModuleExecuteContext executeContext = default(BusinessModuleExecuteContext);
                 // A wrong or null context throws here and is swallowed by the outer catch without
                 // reaching OnException.
                 if (context != null && context is BusinessModuleExecuteContext) {

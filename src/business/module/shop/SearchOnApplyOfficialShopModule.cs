@@ -54,7 +54,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.shop
             {
                 finalResult.Add("Message", e.Message);
                 finalResult.Add("Code", BusinessModuleExecuteResult.NIC_FAIL);
-                this.OnException(e, String.Format("线程ID:{0}\r\n分块{1}--{2}--发生异常--{3}\r\n", ModuleInfo.BlockType, ModuleInfo.Name, e.Message), executeContext);
+                this.OnException(e, String.Format("线程ID:{0}\r\n分块{1}--{2}--发生异常--{3}\r\n", System.Threading.Thread.CurrentThread.ManagedThreadId, ModuleInfo.BlockType, ModuleInfo.Name, e.Message), executeContext);
             }
         }
     }

@@ -5,11 +5,7 @@ using FennoNex.Common.SOA;
 using FennoNex.Material.ServiceDataContract;
 using cn.fennonex.desktop.fenxiao.service.protocol.request;
 using cn.fennonex.desktop.fenxiao.service.protocol.response;
-using cn.fennonex.desktop.fenxiao.service.model.distribution;
 using cn.fennonex.desktop.fenxiao.service.model.user;
-using cn.fennonex.desktop.fenxiao.service.business.config;
-using cn.fennonex.desktop.fenxiao.service.business.config.status;
-using cn.fennonex.desktop.fenxiao.service.config;
 using FennoNex.Material.ServiceDataContract.Wares;
 
 namespace cn.fennonex.desktop.fenxiao.service.business.module.shop

@@ -7,8 +7,6 @@ using cn.fennonex.desktop.fenxiao.service.protocol.request;
 using cn.fennonex.desktop.fenxiao.service.protocol.request.soft;
 using cn.fennonex.desktop.fenxiao.service.protocol.response;
 using cn.fennonex.desktop.fenxiao.service.protocol.response.soft;
-using cn.fennonex.desktop.fenxiao.service.utils.json;
-using cn.fennonex.desktop.fenxiao.service.utils.log;
 
 
 namespace cn.fennonex.desktop.fenxiao.service.business.module.soft

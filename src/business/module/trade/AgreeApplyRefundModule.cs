@@ -23,7 +23,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade {
         /// </summary>
         protected override void Execute(object context) {
             try {
-                BusinessModuleExecuteContext executeContext = null;
+                BusinessModuleExecuteContext executeContext = default(BusinessModuleExecuteContext);
                 // A wrong or null context throws here and the outer catch absorbs it, so
                 // OnException is not called.
                 if (context != null && context is BusinessModuleExecuteContext) {

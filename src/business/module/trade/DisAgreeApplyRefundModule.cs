@@ -12,6 +12,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
     [BusinessModule(Name = "DisAgreeApplyRefund", UserLevel = model.user.UserLevel.LOGON, Description = "单笔订单拒绝退款协议", BlockType = typeof(business.block.TradeBlock))]
     public class DisAgreeApplyRefundModule : BusinessModule
     {
+        private const string RequestParam = "Request";
+        private const string ResultParam = "Result";
         protected override void Execute(object context)
         {
             try

@@ -19,7 +19,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade {
             // Same pattern as the other modules: a bad context or an OnException failure is
             // swallowed by the outer catch.
             try {
-                BusinessModuleExecuteContext executeContext = null;
+                BusinessModuleExecuteContext executeContext = default(BusinessModuleExecuteContext);
                 if (context != null && context is BusinessModuleExecuteContext) {
                     executeContext = (BusinessModuleExecuteContext)context;
                 } else {

@@ -3,7 +3,6 @@ using System.Web;
 using System.Collections.Generic;
 using FennoNex.Common.Util;
 using Top.Api.Util;
-using cn.fennonex.desktop.fenxiao.service.model.platform;
 using cn.fennonex.desktop.fenxiao.service.model.user;
 using FennoNex.Material.ServiceDataContract;
 using FennoNex.Common.SOA;

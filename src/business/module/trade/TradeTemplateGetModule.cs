@@ -71,7 +71,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
                 }
                 catch (Exception e)
                 {
-                    this.OnException(e, String.Format("线程ID:{0}\r\n分块{1}--{2}--发生异常--{3}\r\n", ModuleInfo.BlockType, ModuleInfo.Name, e.Message), executeContext);
+                    this.OnException(e, String.Format("线程ID:{0}\r\n分块{1}--{2}--发生异常--{3}\r\n", System.Threading.Thread.CurrentThread.ManagedThreadId, ModuleInfo.BlockType, ModuleInfo.Name, e.Message), executeContext);
                 }
             }
             catch { }

@@ -12,6 +12,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
     [BusinessModule(Name = "TRADEREFUNDRERUTN", UserLevel = model.user.UserLevel.LOGON, Description = "单笔订单申请退款退货操作", BlockType = typeof(business.block.TradeBlock))]
     public class TraderefundReturnCargoModule : BusinessModule
     {
+        private const string RequestParam = "Request";
+        private const string ResultParam = "Result";
         protected override void Execute(object context)
         {
             try

@@ -17,6 +17,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.user
         Description = "兑换券使用记录查询", BlockType = typeof (cn.fennonex.desktop.fenxiao.service.business.block.UserBlock))]
     public class CouponListMoudule : BusinessModule
     {
+        private const string PARAM_NAME = "Request";
+        private const string RESULT_NAME = "Result";
         #region 重载方法
         /// <summary>
         /// 执行处理

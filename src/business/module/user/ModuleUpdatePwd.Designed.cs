@@ -5,8 +5,6 @@ using cn.fennonex.desktop.fenxiao.service.model;
 using cn.fennonex.desktop.fenxiao.service.model.user;
 using cn.fennonex.desktop.fenxiao.service.protocol.request;
 using cn.fennonex.desktop.fenxiao.service.protocol.response;
-using cn.fennonex.desktop.fenxiao.service.utils.json;
-using cn.fennonex.desktop.fenxiao.service.utils.log;
 
 using FennoNex.Common.SOA;
 

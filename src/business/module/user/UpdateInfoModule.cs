@@ -17,6 +17,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.user
         Description = "修改用户信息接口", BlockType = typeof(cn.fennonex.desktop.fenxiao.service.business.block.UserBlock))]
     public class UpdateInfoModule : BusinessModule
     {
+        private const string PARAM_NAME = "Request";
+        private const string RESULT_NAME = "Result";
         #region 重载方法
         /// <summary>
         /// 执行处理

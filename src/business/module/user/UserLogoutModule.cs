@@ -59,7 +59,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.user
             {
                 finalResult.Add("Code", BusinessModuleExecuteResult.NIC_FAIL);
                 finalResult.Add("Message", e.Message);
-                this.OnException(e, String.Format("线程ID:{0}\r\n分块{1}--{2}--发生异常--{3}\r\n", ModuleInfo.BlockType, ModuleInfo.Name, e.Message), executeContext);
+                this.OnException(e, String.Format("线程ID:{0}\r\n分块{1}--{2}--发生异常--{3}\r\n", System.Threading.Thread.CurrentThread.ManagedThreadId, ModuleInfo.BlockType, ModuleInfo.Name, e.Message), executeContext);
             }
         }
     }

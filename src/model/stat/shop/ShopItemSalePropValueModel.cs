@@ -1,4 +1,3 @@
-using FennoNex.Material.ServiceDataContract.Shop;
 namespace cn.fennonex.desktop.fenxiao.service.model.stat.shop
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using FennoNex.DataHelper;
 using cn.fennonex.desktop.fenxiao.service.protocol.response.soft;
 using cn.fennonex.desktop.fenxiao.service.protocol.status;
 

@@ -2,7 +2,6 @@ using cn.fennonex.desktop.fenxiao.service.protocol;
 using cn.fennonex.desktop.fenxiao.service.protocol.request;
 using cn.fennonex.desktop.fenxiao.service.protocol.response.trade;
 using cn.fennonex.desktop.fenxiao.service.protocol.status;
-using FennoNex.Common.Attributes;
 
 namespace cn.fennonex.desktop.fenxiao.service.protocol.request.trade
 {

@@ -1,7 +1,6 @@
 using System;
 using cn.fennonex.desktop.fenxiao.service.protocol.response.trade;
 using cn.fennonex.desktop.fenxiao.service.protocol.status;
-using cn.fennonex.desktop.fenxiao.service.exception;
 using cn.fennonex.desktop.fenxiao.service.protocol.request;
 using System.Runtime.CompilerServices;
 

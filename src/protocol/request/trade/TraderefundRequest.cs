@@ -4,7 +4,6 @@ using md5 = FennoNex.Common.Util.MD5Util;
 using FennoNex.Common.FennoNexException;
 using FennoNex.Material.ServiceDataContract;
 using FennoNex.Common.SOA;
-using FennoNex.Material.ServiceDataContract.Base;
 using cn.fennonex.desktop.fenxiao.service.protocol.response.trade;
 
 

@@ -1,4 +1,3 @@
-using FennoNex.DataHelper;
 using cn.fennonex.desktop.fenxiao.service.protocol.response.user;
 using cn.fennonex.desktop.fenxiao.service.protocol.status;
 

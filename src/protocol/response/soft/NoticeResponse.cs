@@ -32,7 +32,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.response.soft
         /// </summary>
         public override SoftResponseStatusCode GetStatusCode()
         {
-            return this.Status;
+            return (SoftResponseStatusCode)this.Status;
         }
 
 

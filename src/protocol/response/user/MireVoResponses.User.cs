@@ -1,4 +1,3 @@
-using cn.fennonex.desktop.fenxiao.service.protocol.exts;
 using cn.fennonex.desktop.fenxiao.service.protocol.status;
 using System;
 using System.Xml.Serialization;

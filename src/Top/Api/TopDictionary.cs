@@ -6,17 +6,17 @@ namespace Top.Api {
     /// <summary>
     /// 这是Top SDK对字典类的封装。
     /// </summary>    
-    public class TopDictionary1 : Dictionary<string, string> {
+    public class TopDictionary : Dictionary<string, string> {
 
         /// <summary>
         /// 24-hour clock, zero-padded, e.g. hour 9 is written as "09".
         /// </summary>
         private const string DATE_TIME_FORMAT = "yyyy-MM-dd HH:mm:ss";
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public TopDictionary1() {  }
+        public TopDictionary() {  }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public TopDictionary1(IDictionary<string, string> dictionary) : base(dictionary) {  }
+        public TopDictionary(IDictionary<string, string> dictionary) : base(dictionary) {  }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Add(string key, object value) {
             // A null value stays null and the string overload then drops it. A bool becomes "true"

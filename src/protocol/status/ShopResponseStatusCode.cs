@@ -1,0 +1,19 @@
+namespace cn.fennonex.desktop.fenxiao.service.protocol.status
+{
+    /// <summary>
+    /// 商品接口响应状态码
+    /// </summary>
+    public enum ShopResponseStatusCode
+    {
+        [MireVoResponseStatusCode(false, 1, "成功")]
+        SUCCESS = 1,
+        [MireVoResponseStatusCode(true, 101, "签名错误")]
+        SIGN_ERROR = 101,
+        [MireVoResponseStatusCode(true, 102, "参数错误")]
+        PARAMETER_ERROR = 102,
+        [MireVoResponseStatusCode(true, 103, "令牌已失效，请重新登录", TokenReset = true)]
+        TOKEN_EXPIRED = 103,
+        [MireVoResponseStatusCode(true, 401, "商品不存在")]
+        WARES_NOT_EXIST = 401
+    }
+}

@@ -13,6 +13,7 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
     {
         public ServerFixture()
         {
+            System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
             Server = new StubServer.StubServer();
             Server.Start(ConfigurationManager.AppSettings["STUB_PREFIX"]);
         }

@@ -99,10 +99,21 @@ namespace FennoNex.Material.ServiceDataContract.User
     public class ActivatesRequest { }
 
     /// <summary>购买激活码请求</summary>
-    public class BuyActiveCodeRequest : UserSecurityRequest { }
+    public class BuyActiveCodeRequest : UserSecurityRequest
+    {
+        /// <summary>类型（1 销售商，2 供应商）</summary>
+        public string CodeType { get; set; }
+
+        /// <summary>数量</summary>
+        public int Count { get; set; }
+    }
 
     /// <summary>购买激活码应答</summary>
-    public class BuyActiveCodeResponse { }
+    public class BuyActiveCodeResponse
+    {
+        /// <summary>所购激活码</summary>
+        public List<ActivateInfo> ActivateInfoList { get; set; }
+    }
 
     /// <summary>激活码列表请求</summary>
     public class GetActiveCodeListRequest : UserSecurityRequest { }

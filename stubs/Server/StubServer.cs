@@ -98,6 +98,11 @@ namespace StubServer
         /// </summary>
         partial void CheckTop(IDictionary<string, string> form, ref string refusal);
 
+        /// <summary>
+        /// multipart/form-data 表单读取钩子（由 TOP 一方实现）：把各字段放入 form
+        /// </summary>
+        partial void ReadMultipart(HttpListenerRequest request, IDictionary<string, string> form);
+
         private void Listen()
         {
             while (true)
@@ -160,7 +165,12 @@ namespace StubServer
         private string Form(Type kind, string service, HttpListenerRequest request)
         {
             Dictionary<string, string> form = new Dictionary<string, string>();
-            string body;
+            string body = "";
+            if ((request.ContentType ?? "").StartsWith("multipart/form-data"))
+            {
+                ReadMultipart(request, form);
+            }
+            else
             using (StreamReader reader = new StreamReader(request.InputStream, Encoding.UTF8))
             {
                 body = reader.ReadToEnd();

@@ -75,7 +75,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.user
                     // The session token must be non-null here. A mismatch starts a logout through
                     // the current engine before OnExecuted reports success.
                     if (!currentContext.CurrentContext.Token.Equals(Result.UserInfo.Token)) {
-                        currentContext.CurrentEngine.Execute(BusinessEngine.BUSINESS_NAME_USER, BusinessEngine.BUSINESS_USER_LOGINOUT, BusinessEngine.EmptyParameters, this);
+                        currentContext.CurrentEngine.Execute(BusinessEngine.BUSINESS_NAME_USER, BusinessEngine.BUSINESS_USER_LOGINOUT, new Dictionary<string, object> { { "Request", new LogoutRequest { UserName = uq.UserName, Token = uq.Token } } }, this);
                     }
                     OnExecuted(currentContext, businessModuleExecuteResult, resultMap);
                 }

@@ -172,7 +172,13 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
         {
             string name = NewUserLoggedOn();
             string token = Jobs.Engine.CurrentContext.Token;
+            int failures = 0;
+            EventHandler<cn.fennonex.desktop.fenxiao.service.business.BusinessExceptionEventArgs> failed = (s, e) => failures++;
+            Jobs.Engine["USER"]["LOGOUT"].ExceptionEvent += failed;
             Jobs.LogOut();
+            Thread.Sleep(300);
+            Jobs.Engine["USER"]["LOGOUT"].ExceptionEvent -= failed;
+            Assert.Equal(0, failures);
             Assert.Null(Stored(name).Token);
             Assert.Equal(UserLevel.NORMAL, Jobs.Engine.CurrentContext.UserLevel);
             var ex = Assert.Throws<FennoNexOperateException>(() => WSAgent.Invoke(RequestType.BindTaobaoOrPaipai.Name, new BindTaobaoOrPaipaiRequest { UserName = name, Token = token, TaobaoName = "x" }));

@@ -51,8 +51,16 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.user
                 // result fields for logout.
                 this.OnExecuted(executeContext, BusinessModuleExecuteResult.SUCCESS, null);
                 // The engine is refreshed only after OnExecuted, once the cleared session has been
-                // reported.
-                executeContext.CurrentEngine.RefreshEngine();
+                // reported. The refresh aborts this LOGON module's own thread: that abort is reset
+                // so a finished logout raises no exception.
+                try
+                {
+                    executeContext.CurrentEngine.RefreshEngine();
+                }
+                catch (System.Threading.ThreadAbortException)
+                {
+                    System.Threading.Thread.ResetAbort();
+                }
 
             }
             catch (System.Exception e)

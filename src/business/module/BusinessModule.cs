@@ -236,8 +236,11 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module
             // from being aborted.
             try
             {
-                //主线程清理
-                this._ModuleThread.Abort();
+                //主线程清理（模块自己的线程在刷新引擎时不中止自身）
+                if (this._ModuleThread != Thread.CurrentThread)
+                {
+                    this._ModuleThread.Abort();
+                }
 
                 //辅助线程池尝试清理
                 foreach (Thread subThread in this._ModuleThreadPool)

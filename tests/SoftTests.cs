@@ -81,6 +81,9 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
             var again = Jobs.Run("SOFT", "SIGN");
             Assert.Equal(BusinessModuleExecuteResult.ERROR_STATUS, again.Result);
             Assert.Equal((int)SoftResponseStatusCode.ALREADY_SIGNED, again["respCode"]);
+            Jobs.Ok("USER", "QUERYINFO", new Dictionary<string, object> { { "uq", new QueryUserInfoRequest() } });
+            Assert.Equal(1, Jobs.Engine.CurrentContext.User.Issign);
+            Assert.True((Jobs.Engine.CurrentContext.UserLevel & model.user.UserLevel.SIGN) != 0);
         }
 
         [Fact]

@@ -100,7 +100,8 @@ namespace StubServer
                     Token = user.Token,
                     TaobaoName = user.TaobaoName,
                     PaipaiName = user.PaipaiName,
-                    Jytuserid = user.Jytuserid
+                    Jytuserid = user.Jytuserid,
+                    Issign = Store.Signed.Contains(user.Name) ? 1 : 0
                 }
             };
         }

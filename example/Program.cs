@@ -48,8 +48,11 @@ namespace Example
             engine.InitConfigUtils(new Config());
             engine.InitUserLogonEngine();
 
-            Run("UserBlock", "UserLogon", new Dictionary<string, object> { { "username", "demo" }, { "password", "123456" }, { "version", "1.0" } });
+            string name = "ex" + DateTime.Now.Ticks % 100000000;
+            Run("UserBlock", "registuser", new Dictionary<string, object> { { "Request", new RegisterUserRequest { UserName = name, PassWord = "pass123", TrueName = "张三", IdCard = "11010119900101001X", Mobile = "13900000000", Email = "example@example.com", PayPass = "pay123" } } });
+            Run("UserBlock", "UserLogon", new Dictionary<string, object> { { "username", name }, { "password", "pass123" }, { "version", "1.0" } });
             Console.WriteLine("level: " + engine.CurrentContext.UserLevel);
+            Run("USER", "QUERYINFO", new Dictionary<string, object> { { "uq", new QueryUserInfoRequest() } });
             Run("USER", "LOGOUT", new Dictionary<string, object> { { "Request", new LogoutRequest { UserName = engine.CurrentContext.UserName, Token = engine.CurrentContext.Token } } });
             Console.WriteLine("level: " + engine.CurrentContext.UserLevel);
         }

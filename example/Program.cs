@@ -5,7 +5,9 @@ using System.Threading;
 using cn.fennonex.desktop.fenxiao.service.business;
 using cn.fennonex.desktop.fenxiao.service.business.module;
 using cn.fennonex.desktop.fenxiao.service.utils.config;
+using FennoNex.Material.ServiceDataContract.Order;
 using FennoNex.Material.ServiceDataContract.User;
+using cn.fennonex.desktop.fenxiao.service;
 
 namespace Example
 {
@@ -17,7 +19,10 @@ namespace Example
         public string GETKEY { get { return ConfigurationManager.AppSettings["MIREVO_KEY"]; } }
     }
 
-    /// <summary>A caller's part: configure the engine, then run a few jobs in a row and print their results.</summary>
+    /// <summary>
+    /// A caller's part: configure the engine, then run a few jobs in a row and print their results.
+    /// A new user's balance is zero, so the stub server refuses to pay for the order.
+    /// </summary>
     class Program
     {
         static readonly AutoResetEvent Done = new AutoResetEvent(false);
@@ -53,6 +58,8 @@ namespace Example
             Run("UserBlock", "UserLogon", new Dictionary<string, object> { { "username", name }, { "password", "pass123" }, { "version", "1.0" } });
             Console.WriteLine("level: " + engine.CurrentContext.UserLevel);
             Run("USER", "QUERYINFO", new Dictionary<string, object> { { "uq", new QueryUserInfoRequest() } });
+            Run("TRADE", "TRADEADD", new Dictionary<string, object> { { "AddOrderRequest", new AddOrderRequest { WaresID = "TW000000000001", Num = 1, ReceiverName = "张三", ReceiverMobile = "13900000000", ReceiverAddress = "北京市东城区" } } });
+            Run("TRADE", "TRADESEARCH", new Dictionary<string, object> { { StringTable.Get(30922), new GetOrderListRequest { PageNo = 1, PageSize = 20 } } });
             Run("USER", "LOGOUT", new Dictionary<string, object> { { "Request", new LogoutRequest { UserName = engine.CurrentContext.UserName, Token = engine.CurrentContext.Token } } });
             Console.WriteLine("level: " + engine.CurrentContext.UserLevel);
         }

@@ -108,9 +108,7 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
         public void TempAddUploadsTheTemplateForATaobaoUser()
         {
             var context = Jobs.Engine.CurrentContext;
-            var bind = new BindTaobaoOrPaipaiRequest { UserName = context.UserName, Token = context.Token };
-            // 绑定的淘宝昵称：USER 一方的 BindTaobaoOrPaipaiRequest 成员
-            typeof(BindTaobaoOrPaipaiRequest).GetProperty("TaobaoName")?.SetValue(bind, "demo_shop");
+            var bind = new BindTaobaoOrPaipaiRequest { UserName = context.UserName, Token = context.Token, TaobaoName = "demo_shop" };
             Jobs.Ok("USER", "BINDTBPP", new Dictionary<string, object> { { "Request", bind } });
             Jobs.Ok("USER", "QUERYINFO", new Dictionary<string, object> { { "uq", new QueryUserInfoRequest() } });
 

@@ -231,7 +231,7 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
         public void ARequestWithoutTheCurrentTokenIsRefused()
         {
             Jobs.LogOn("demo", "123456");
-            Assert.Equal("消息:令牌已失效，请重新登录", Refusal("SEARCHSUPPLIERSHOP", "Request", new GetDistributionListRequest { PageIndex = 1, PageSize = 10 }));
+            Assert.Equal("消息:令牌已失效，请重新登录", Refusal("SEARCHSUPPLIERSHOP", "Request", new GetDistributionListRequest { UserName = "demo", PageIndex = 1, PageSize = 10 }));
         }
     }
 }

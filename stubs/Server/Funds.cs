@@ -17,7 +17,7 @@ namespace StubServer
         private object TransferFunds(object body)
         {
             TransferFundsRequest request = (TransferFundsRequest)body;
-            User user = Store.FundsUserOf(request);
+            User user = Store.UserOf(request);
             if (request.Amount <= 0 || !Store.Users.Any(u => u.Name == request.ToUserName))
             {
                 throw new StubFault("参数错误");

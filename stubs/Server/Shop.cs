@@ -55,7 +55,7 @@ namespace StubServer
         private object QueryWaresById(object body)
         {
             QueryWaresByIdRequest request = (QueryWaresByIdRequest)body;
-            User user = Store.ShopUserOf(request);
+            User user = Store.UserOf(request);
             return new QueryWaresByIdResponse { Wares = Store.WaresOf(ShopWare(request.WaresID), user.Name) };
         }
 
@@ -66,7 +66,7 @@ namespace StubServer
         private object QueryWaresFullInfoList(object body)
         {
             QueryWaresFullInfoListRequest request = (QueryWaresFullInfoListRequest)body;
-            User user = Store.ShopUserOf(request);
+            User user = Store.UserOf(request);
             if (request.WaresType < 0 || request.WaresType > 2)
             {
                 throw new StubFault("商品类型错误");
@@ -82,7 +82,7 @@ namespace StubServer
         private object QueryWarseByConditionList(object body)
         {
             QueryWarseByConditionListRequest request = (QueryWarseByConditionListRequest)body;
-            User user = Store.ShopUserOf(request);
+            User user = Store.UserOf(request);
             string condition = request.Condition ?? "";
             return WaresPage<QueryWarseByConditionListResponse>(request, ShopCatalogue(user)
                 .Where(w => w.WaresID == condition || w.Title.Contains(condition))
@@ -93,7 +93,7 @@ namespace StubServer
         private object GetOfficialRecommendedWaresList(object body)
         {
             GetOfficialRecommendedWaresListRequest request = (GetOfficialRecommendedWaresListRequest)body;
-            User user = Store.ShopUserOf(request);
+            User user = Store.UserOf(request);
             return WaresPage<GetOfficialRecommendedWaresListResponse>(request, Store.ShopData.Elements("Ware")
                 .Where(w => (string)w.Attribute("official") == "1").Select(w => Store.WaresOf(w, user.Name)));
         }
@@ -104,7 +104,7 @@ namespace StubServer
         [Soap("QueryRecommandInfoList")]
         private object QueryRecommandInfoList(object body)
         {
-            User user = Store.ShopUserOf((QueryRecommandInfoListRequest)body);
+            User user = Store.UserOf((QueryRecommandInfoListRequest)body);
             List<WaresInfo> list = Store.ShopData.Elements("Ware").Where(w => w.Attribute("hot") != null)
                 .OrderBy(w => (int)w.Attribute("hot")).Select(w => Store.WaresOf(w, user.Name)).ToList();
             return new QueryRecommandInfoListResponse { Total = list.Count, WaresList = list };
@@ -113,7 +113,7 @@ namespace StubServer
         [Soap("QueryBrandRecommandInfoList")]
         private object QueryBrandRecommandInfoList(object body)
         {
-            Store.ShopUserOf((QueryBrandRecommandInfoListRequest)body);
+            Store.UserOf((QueryBrandRecommandInfoListRequest)body);
             return new QueryBrandRecommandInfoListResponse
             {
                 BrandList = Store.ShopData.Elements("Brand").Select(b => new WaresBrandInfo
@@ -132,7 +132,7 @@ namespace StubServer
         private object GetDistributionList(object body)
         {
             GetDistributionListRequest request = (GetDistributionListRequest)body;
-            Store.ShopUserOf(request);
+            Store.UserOf(request);
             int total;
             List<WaresDistributionInfo> page = ShopPage(request, Store.ShopData.Elements("Distribution")
                 .Where(d => string.IsNullOrEmpty(request.Supplier) || (string)d.Attribute("supplier") == request.Supplier)
@@ -158,7 +158,7 @@ namespace StubServer
         private object GetDistributionDetailList(object body)
         {
             GetDistributionDetailListRequest request = (GetDistributionDetailListRequest)body;
-            User user = Store.ShopUserOf(request);
+            User user = Store.UserOf(request);
             XElement distribution = Store.ShopData.Elements("Distribution").FirstOrDefault(d => (string)d.Attribute("id") == request.DistributionID)
                 ?? throw new StubFault("分销不存在:" + request.DistributionID);
             List<WaresInfo> list = ShopDistributedWares(distribution).Select(id => Store.WaresOf(ShopWare(id), user.Name)).ToList();
@@ -171,7 +171,7 @@ namespace StubServer
         [Soap("GetDistributionedWaresList")]
         private object GetDistributionedWaresList(object body)
         {
-            User user = Store.ShopUserOf((GetDistributionedWaresListRequest)body);
+            User user = Store.UserOf((GetDistributionedWaresListRequest)body);
             return new GetDistributionedWaresListResponse
             {
                 RecordList = Store.Shops.SelectMany(s => s.Value.Select(e => new { Distributor = s.Key, Ware = Store.WareElement(e.Key), State = e.Value }))
@@ -193,7 +193,7 @@ namespace StubServer
         private object ManageWares(object body)
         {
             ManageWaresRequest request = (ManageWaresRequest)body;
-            User user = Store.ShopUserOf(request);
+            User user = Store.UserOf(request);
             if (request.WaresIDList == null || request.WaresIDList.Count == 0)
             {
                 throw new StubFault("未指定商品");
@@ -219,7 +219,7 @@ namespace StubServer
         private object UpdateWares(object body)
         {
             UpdateWaresRequest request = (UpdateWaresRequest)body;
-            User user = Store.ShopUserOf(request);
+            User user = Store.UserOf(request);
             WaresInfo wares = request.Wares;
             if (wares == null || string.IsNullOrEmpty(wares.Title) || wares.InPrice < 0 || wares.OutPrice < 0 || wares.Num < 0)
             {
@@ -251,7 +251,7 @@ namespace StubServer
         private object QueryTemplateById(object body)
         {
             QueryTemplateByIdRequest request = (QueryTemplateByIdRequest)body;
-            Store.ShopUserOf(request);
+            Store.UserOf(request);
             XElement t = ShopTemplate(request.TemplateID) ?? throw new StubFault("模板不存在:" + request.TemplateID);
             return new QueryTemplateByIdResponse
             {

@@ -64,7 +64,7 @@ namespace StubServer
         private object BuyActiveCode(object body)
         {
             BuyActiveCodeRequest request = (BuyActiveCodeRequest)body;
-            User user = Store.FundsUserOf(request);
+            User user = Store.UserOf(request);
             XElement price = Store.Data.Root.Elements("CodePrices").Elements("CodePrice").FirstOrDefault(p => (string)p.Attribute("type") == request.CodeType);
             if (price == null || request.Count < 1)
             {
@@ -87,7 +87,7 @@ namespace StubServer
         [Soap("GetActiveCodeList")]
         private object GetActiveCodeList(object body)
         {
-            User user = Store.FundsUserOf((GetActiveCodeListRequest)body);
+            User user = Store.UserOf((GetActiveCodeListRequest)body);
             return new GetActiveCodeListResponse { ActivateInfoList = Store.CodesOf(user.Name).Where(c => c.CodeStatus == "0").ToList() };
         }
     }

@@ -54,18 +54,5 @@ namespace StubServer
             }
             return codes;
         }
-
-        /// <summary>
-        /// SOAP 请求的用户：UserName 与当前令牌相符，否则拒绝
-        /// </summary>
-        public User FundsUserOf(UserSecurityRequest request)
-        {
-            User user = Users.FirstOrDefault(u => u.Name == request.UserName && u.Token != null && u.Token == request.Token);
-            if (user == null)
-            {
-                throw new StubFault("令牌已失效，请重新登录");
-            }
-            return user;
-        }
     }
 }

@@ -61,14 +61,5 @@ namespace StubServer
                 ShopState = state
             };
         }
-
-        /// <summary>
-        /// 请求的 Token 是 UserName 用户的当前令牌时返回该用户，否则拒绝
-        /// </summary>
-        public User ShopUserOf(UserSecurityRequest request)
-        {
-            return Users.FirstOrDefault(u => u.Token != null && u.Name == request.UserName && u.Token == request.Token)
-                ?? throw new StubFault("令牌已失效，请重新登录");
-        }
     }
 }

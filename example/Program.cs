@@ -58,7 +58,7 @@ namespace Example
             Run("UserBlock", "UserLogon", new Dictionary<string, object> { { "username", name }, { "password", "pass123" }, { "version", "1.0" } });
             Console.WriteLine("level: " + engine.CurrentContext.UserLevel);
             Run("USER", "QUERYINFO", new Dictionary<string, object> { { "uq", new QueryUserInfoRequest() } });
-            Run("TRADE", "TRADEADD", new Dictionary<string, object> { { "AddOrderRequest", new AddOrderRequest { WaresID = "TW000000000001", Num = 1, ReceiverName = "张三", ReceiverMobile = "13900000000", ReceiverAddress = "北京市东城区" } } });
+            Run("TRADE", "TRADEADD", new Dictionary<string, object> { { "AddOrderRequest", new AddOrderRequest { WaresID = "W0000000001001", Num = 1, ReceiverName = "张三", ReceiverMobile = "13900000000", ReceiverAddress = "北京市东城区" } } });
             Run("TRADE", "TRADESEARCH", new Dictionary<string, object> { { StringTable.Get(30922), new GetOrderListRequest { PageNo = 1, PageSize = 20 } } });
             Run("USER", "LOGOUT", new Dictionary<string, object> { { "Request", new LogoutRequest { UserName = engine.CurrentContext.UserName, Token = engine.CurrentContext.Token } } });
             Console.WriteLine("level: " + engine.CurrentContext.UserLevel);

@@ -54,7 +54,7 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
         public void QueryReadsOneWare()
         {
             Jobs.LogOn("demo", "123456");
-            var wares = ((QueryWaresByIdResponse)Shop("QUERY", "Request", new QueryWaresByIdRequest { WaresID = "W1003" })["Response"]).Wares;
+            var wares = ((QueryWaresByIdResponse)Shop("QUERY", "Request", new QueryWaresByIdRequest { WaresID = "W0000000001003" })["Response"]).Wares;
             Assert.Equal("亚麻休闲裤", wares.Title);
             Assert.Equal("supplier", wares.Supplier);
             Assert.Equal(128m, wares.OutPrice);
@@ -64,21 +64,21 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
         public void ManageWaresTakesWaresOnAndOffTheShop()
         {
             Jobs.LogOn("demo", "123456");
-            Assert.Equal(2, Manage(true, "W1003").WaresList.Single().ShopState);
-            Assert.Equal(1, Manage(false, "W1003").WaresList.Single().ShopState);
+            Assert.Equal(2, Manage(true, "W0000000001003").WaresList.Single().ShopState);
+            Assert.Equal(1, Manage(false, "W0000000001003").WaresList.Single().ShopState);
         }
 
         [Fact]
         public void SearchAllItemListsTheShopByState()
         {
             Jobs.LogOn("demo", "123456");
-            Manage(true, "W1001", "W1005");
-            Manage(false, "W1005");
+            Manage(true, "W0000000001001", "W0000000001005");
+            Manage(false, "W0000000001005");
             var onSale = (QueryWaresFullInfoListResponse)Shop("SEARCHALLITEM", "Request", new QueryWaresFullInfoListRequest { WaresType = 2, PageIndex = 1, PageSize = 10 })["Response"];
-            Assert.Contains("W1001", Ids(onSale));
-            Assert.DoesNotContain("W1005", Ids(onSale));
+            Assert.Contains("W0000000001001", Ids(onSale));
+            Assert.DoesNotContain("W0000000001005", Ids(onSale));
             var stored = (QueryWaresFullInfoListResponse)Shop("SEARCHALLITEM", "Request", new QueryWaresFullInfoListRequest { WaresType = 1, PageIndex = 1, PageSize = 10 })["Response"];
-            Assert.Contains("W1005", Ids(stored));
+            Assert.Contains("W0000000001005", Ids(stored));
             Assert.All(stored.WaresList, w => Assert.Equal(1, w.ShopState));
         }
 
@@ -89,10 +89,10 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
             var page = (QueryWarseByConditionListResponse)Shop("QUERYBYCANDITION", "QUERYWAURSEBYCONDITIONREQUEST",
                 new QueryWarseByConditionListRequest { Condition = "T恤", PageIndex = 2, PageSize = 1 })["RESPONSE"];
             Assert.Equal(2, page.Total);
-            Assert.Equal(new[] { "W1002" }, Ids(page));
+            Assert.Equal(new[] { "W0000000001002" }, Ids(page));
             var brand = (QueryWarseByConditionListResponse)Shop("QUERYBYCANDITION", "QUERYWAURSEBYCONDITIONREQUEST",
                 new QueryWarseByConditionListRequest { Brand = "行者", PageIndex = 1, PageSize = 10 })["RESPONSE"];
-            Assert.Equal(new[] { "W1004", "W1005" }, Ids(brand));
+            Assert.Equal(new[] { "W0000000001004", "W0000000001005" }, Ids(brand));
         }
 
         [Fact]
@@ -100,7 +100,7 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
         {
             Jobs.LogOn("demo", "123456");
             var response = (QueryRecommandInfoListResponse)Shop("HOTSTUFF", "Request", new QueryRecommandInfoListRequest())["Response"];
-            Assert.Equal(new[] { "W1002", "W1001", "W1004" }, Ids(response));
+            Assert.Equal(new[] { "W0000000001002", "W0000000001001", "W0000000001004" }, Ids(response));
         }
 
         [Fact]
@@ -117,7 +117,7 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
             Jobs.LogOn("demo", "123456");
             var response = (GetOfficialRecommendedWaresListResponse)Shop("SEARCHAPPLYOFFICIAL", "GETOFFICIALRECOMMENDEDWARESLISTREQUEST",
                 Signed(new GetOfficialRecommendedWaresListRequest { PageIndex = 1, PageSize = 10 }))["RESPONSE"];
-            Assert.Equal(new[] { "W1001", "W1003", "W1004" }, Ids(response));
+            Assert.Equal(new[] { "W0000000001001", "W0000000001003", "W0000000001004" }, Ids(response));
         }
 
         [Fact]
@@ -135,9 +135,9 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
         public void SearchOnApplyOfficialShowsADistributionsWaresWithTheShopState()
         {
             Jobs.LogOn("demo", "123456");
-            Manage(true, "W1002");
+            Manage(true, "W0000000001002");
             var response = (GetDistributionDetailListResponse)Shop("SEARCHONAPPLYOFFICIAL", "Request", Signed(new GetDistributionDetailListRequest { DistributionID = "D1" }))["Result"];
-            Assert.Equal(new[] { "W1001", "W1002", "W1003" }, Ids(response));
+            Assert.Equal(new[] { "W0000000001001", "W0000000001002", "W0000000001003" }, Ids(response));
             Assert.Equal(2, response.WaresList[1].ShopState);
         }
 
@@ -145,20 +145,20 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
         public void SupplierSeesWhoDistributesItsWares()
         {
             Jobs.LogOn("demo", "123456");
-            Manage(true, "W1001", "W1004");
+            Manage(true, "W0000000001001", "W0000000001004");
             Jobs.LogOn("supplier", "123456");
             var records = ((GetDistributionedWaresListResponse)Shop("SEARCHSUPPLIERAPPLYRESULT", "gdwa", Signed(new GetDistributionedWaresListRequest()))["result"]).RecordList;
-            Assert.Contains(records, r => r.Distributor == "demo" && r.WaresID == "W1001" && r.ShopState == 2);
-            Assert.DoesNotContain(records, r => r.WaresID == "W1004");
+            Assert.Contains(records, r => r.Distributor == "demo" && r.WaresID == "W0000000001001" && r.ShopState == 2);
+            Assert.DoesNotContain(records, r => r.WaresID == "W0000000001004");
         }
 
         [Fact]
         public void UpdateChangesTheSuppliersWare()
         {
             Jobs.LogOn("supplier", "123456");
-            var wares = new WaresInfo { WaresID = "W1002", Title = "纯棉长袖T恤 新款", InPrice = 30m, OutPrice = 59.9m, Num = 120, TemplateID = "T2" };
+            var wares = new WaresInfo { WaresID = "W0000000001002", Title = "纯棉长袖T恤 新款", InPrice = 30m, OutPrice = 59.9m, Num = 120, TemplateID = "T2" };
             Assert.Equal(59.9m, ((UpdateWaresResponse)Shop("UPDATE", "uwr", new UpdateWaresRequest { Wares = wares })["Result"]).Wares.OutPrice);
-            var read = ((QueryWaresByIdResponse)Shop("QUERY", "Request", new QueryWaresByIdRequest { WaresID = "W1002" })["Response"]).Wares;
+            var read = ((QueryWaresByIdResponse)Shop("QUERY", "Request", new QueryWaresByIdRequest { WaresID = "W0000000001002" })["Response"]).Wares;
             Assert.Equal("纯棉长袖T恤 新款", read.Title);
             Assert.Equal("T2", read.TemplateID);
         }
@@ -178,8 +178,8 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
             Jobs.LogOn("demo", "123456");
             Assert.Equal("全国包邮", TemlateModule.getTemplateByTid(Signed(new QueryTemplateByIdRequest { TemplateID = "T1" })).Template.Name);
             Assert.Equal(3, IndexModule.getClassShop(Signed(new QueryRecommandInfoListRequest())).Total);
-            var byId = IndexModule.QueryByIdOrName(Signed(new QueryWarseByConditionListRequest { Condition = "W1004", PageIndex = 1, PageSize = 10 }));
-            Assert.Equal(new[] { "W1004" }, Ids(byId));
+            var byId = IndexModule.QueryByIdOrName(Signed(new QueryWarseByConditionListRequest { Condition = "W0000000001004", PageIndex = 1, PageSize = 10 }));
+            Assert.Equal(new[] { "W0000000001004" }, Ids(byId));
         }
 
         [Fact]
@@ -187,13 +187,13 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
         {
             Jobs.LogOn("supplier", "123456");
             var context = Jobs.Engine.CurrentContext;
-            var own = new ItemUpdateRequest { UserId = context.UserId, Token = context.Token, WId = "W1003", Num = 77 }.Execute(new TestConfig());
+            var own = new ItemUpdateRequest { UserId = context.UserId, Token = context.Token, WId = "W0000000001003", Num = 77 }.Execute(new TestConfig());
             Assert.Equal(ShopResponseStatusCode.SUCCESS, own.GetStatusCode());
             lock (server.Store)
             {
-                Assert.Equal("77", (string)server.Store.WareElement("W1003").Attribute("num"));
+                Assert.Equal("77", (string)server.Store.WareElement("W0000000001003").Attribute("num"));
             }
-            var other = new ItemUpdateRequest { UserId = context.UserId, Token = context.Token, WId = "W1004", Num = 1 }.Execute(new TestConfig());
+            var other = new ItemUpdateRequest { UserId = context.UserId, Token = context.Token, WId = "W0000000001004", Num = 1 }.Execute(new TestConfig());
             Assert.Equal(ShopResponseStatusCode.WARES_NOT_EXIST, other.GetStatusCode());
         }
 
@@ -202,7 +202,7 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
         {
             Jobs.LogOn("demo", "123456");
             Assert.Equal("消息:商品不存在:W9999", Refusal("QUERY", "Request", new QueryWaresByIdRequest { WaresID = "W9999" }));
-            Assert.Equal("消息:商品不存在:W9999", Refusal("MANAGEWARES", "Request", new ManageWaresRequest { WaresIDList = new List<string> { "W1001", "W9999" }, OnSale = true }));
+            Assert.Equal("消息:商品不存在:W9999", Refusal("MANAGEWARES", "Request", new ManageWaresRequest { WaresIDList = new List<string> { "W0000000001001", "W9999" }, OnSale = true }));
         }
 
         [Fact]
@@ -223,7 +223,7 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
             var distributor = Jobs.Run("SHOP", "UPDATE", new Dictionary<string, object> { { "uwr", new UpdateWaresRequest() } });
             Assert.Contains("无权限执行“SHOP”组块的“UPDATE”模块", distributor.Error.TraceDescription);
             Jobs.LogOn("supplier", "123456");
-            var wares = new WaresInfo { WaresID = "W1004", Title = "帆布双肩包", InPrice = 1m, OutPrice = 2m, Num = 1 };
+            var wares = new WaresInfo { WaresID = "W0000000001004", Title = "帆布双肩包", InPrice = 1m, OutPrice = 2m, Num = 1 };
             Assert.Equal("消息:只能修改自己的商品", Refusal("UPDATE", "uwr", new UpdateWaresRequest { Wares = wares }));
         }
 

@@ -14,12 +14,12 @@ using Xunit;
 namespace cn.fennonex.desktop.fenxiao.service.Tests
 {
     /// <summary>
-    /// TRADE block: demo (distributor) buys the supplier's wares from data.xml's Trade section.
+    /// TRADE block: demo (distributor) buys the supplier's wares from data.xml's catalogue (pay password 654321).
     /// </summary>
     [Collection("server")]
     public class TradeTests
     {
-        const string Tee = "TW000000000001"; // 25.00, seller "supplier"
+        const string Tee = "W0000000001001"; // inprice 25.00, supplier "supplier"
         private readonly StubServer.StubServer server;
 
         public TradeTests(ServerFixture fixture)
@@ -248,12 +248,31 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
             decimal before = Balance("demo");
             var added = Jobs.Ok("TRADE", "GETWARESTRADEADD", new Dictionary<string, object>
             {
-                { "waresid", Tee }, { "bcontact", "旺旺|123" }, { "paypass", "123456" }, { "postway", 1 }, { "post_value", 10d }, { "num", 1 },
+                { "waresid", Tee }, { "bcontact", "旺旺|123" }, { "paypass", "654321" }, { "postway", 1 }, { "post_value", 10d }, { "num", 1 },
                 { "propnames", "颜色:白色" }, { "receiver_name", "李四" }, { "receiver_address", "文一路1号" }, { "receiver_mobile", "13900000000" },
                 { "receiver_state", "浙江" }, { "receiver_city", "杭州" }, { "tid", "TB" + DateTime.Now.Ticks }
             });
             Assert.Equal("35.00", added["amount"]);
             Assert.Equal(before - 35m, Balance("demo"));
+        }
+
+        [Fact]
+        public void OrderFieldsComeBackFromTheOrderAndTheSeller()
+        {
+            As("demo");
+            Credit("demo", 25m);
+            string tid = "TB" + DateTime.Now.Ticks;
+            Jobs.Ok("TRADE", "GETWARESTRADEADD", new Dictionary<string, object>
+            {
+                { "waresid", Tee }, { "bcontact", "买家旺旺|778899" }, { "postway", 2 }, { "num", 1 }, { "propnames", "颜色:白色;尺码:L" }, { "zip", "310012" },
+                { "receiver_name", "李四" }, { "receiver_address", "文一路1号" }, { "receiver_mobile", "13900000000" }, { "receiver_state", "浙江" }, { "receiver_city", "杭州" }, { "tid", tid }
+            });
+            var got = Call(new TradegetRequest { Tid = tid }).Fields;
+            Assert.Equal(new object[] { "买家旺旺|778899", "颜色:白色;尺码:L", "310012", "李棉", "13800000002", "mianli_ww|20002" },
+                new[] { "bcontact", "propnames", "zip", "sellertruename", "sellermobile", "scontact" }.Select(k => got[k]));
+            var item = ((ObservableCollection<TradeItem>)Call(new TradesearchRequest { Status = 3, Starttime = DateTime.Now.AddHours(-1), Endtime = DateTime.Now.AddHours(1), PageNo = 1 })
+                .Fields["orderlists"]).First(i => i.Tid == tid);
+            Assert.Equal(new[] { "买家旺旺", "20002" }, new[] { item.BuyerWangWang, item.SellerQQ });
         }
 
         [Fact]
@@ -303,8 +322,8 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
 
             decimal before = Balance("supplier");
             As("demo");
-            Assert.Equal(TradeResponseStatusCode.PAYPASS_ERROR, Call(new TradefinishRequest { Orderid = order.OrderID, Paypass = "654321" }).GetStatusCode());
-            Assert.Equal("50.00", Call(new TradefinishRequest { Orderid = order.OrderID, Paypass = "123456" }).Fields["amount"]);
+            Assert.Equal(TradeResponseStatusCode.PAYPASS_ERROR, Call(new TradefinishRequest { Orderid = order.OrderID, Paypass = "123456" }).GetStatusCode());
+            Assert.Equal("50.00", Call(new TradefinishRequest { Orderid = order.OrderID, Paypass = "654321" }).Fields["amount"]);
             Assert.Equal(before + 50m, Balance("supplier"));
         }
 
@@ -314,18 +333,18 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
             OrderInfo order = Order();
             Func<int, TraderefundRequest> apply = type => new TraderefundRequest
             {
-                Orderid = order.OrderID, Paypass = "123456", Type = type, Recstate = 1, Retstate = 1, Reason = 1, Amount = 50d, Explain = "质量问题"
+                Orderid = order.OrderID, Paypass = "654321", Type = type, Recstate = 1, Retstate = 1, Reason = 1, Amount = 50d, Explain = "质量问题"
             };
             Assert.Equal(TradeResponseStatusCode.SUCCESS, Call(apply(2)).GetStatusCode());
             Assert.Equal(TradeResponseStatusCode.SUCCESS, Call(new TraderefundPublishLeaveMessageRequest { Orderid = order.OrderID, Type = 0, Explain = "请回复" }).GetStatusCode());
 
             As("supplier");
-            Assert.Equal(TradeResponseStatusCode.SUCCESS, Call(new TradeagreeRequest { Orderid = order.OrderID, Paypass = "123456" }).GetStatusCode());
+            Assert.Equal(TradeResponseStatusCode.SUCCESS, Call(new TradeagreeRequest { Orderid = order.OrderID, Paypass = "654321" }).GetStatusCode());
             As("demo");
-            Assert.Equal(TradeResponseStatusCode.SUCCESS, Call(new TraderefundReturnCargoRequest { Orderid = order.OrderID, Paypass = "123456", Type = 2, CompanyCode = "EMS", OutId = "E1" }).GetStatusCode());
+            Assert.Equal(TradeResponseStatusCode.SUCCESS, Call(new TraderefundReturnCargoRequest { Orderid = order.OrderID, Paypass = "654321", Type = 2, CompanyCode = "EMS", OutId = "E1" }).GetStatusCode());
             As("supplier");
             Assert.Equal(TradeResponseStatusCode.SUCCESS, Call(new TraderefusePublishLeaveMessageRequest { Orderid = order.OrderID, Type = 2, Explain = "未收到货" }).GetStatusCode());
-            Assert.Equal(TradeResponseStatusCode.SUCCESS, Call(new TraderefuseRequest { Orderid = order.OrderID, Paypass = "123456", Type = 2, Explain = "查无此件" }).GetStatusCode());
+            Assert.Equal(TradeResponseStatusCode.SUCCESS, Call(new TraderefuseRequest { Orderid = order.OrderID, Paypass = "654321", Type = 2, Explain = "查无此件" }).GetStatusCode());
 
             var list = (ObservableCollection<TraderfItem>)Call(new TraderflistRequest { Orderid = order.OrderID }).Fields["orderlists"];
             Assert.Equal(new[] { "质量问题", "请回复", "同意退款，请退货", "已退货 EMS E1", "未收到货", "查无此件" }, list.Select(i => i.Explain));

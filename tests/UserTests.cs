@@ -139,6 +139,17 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
         }
 
         [Fact]
+        public void ANewLogonForgetsTheLastUsersInfo()
+        {
+            string name = NewUserLoggedOn();
+            var context = Jobs.Engine.CurrentContext;
+            Jobs.Ok("USER", "BINDTBPP", With("Request", new BindTaobaoOrPaipaiRequest { UserName = name, Token = context.Token, TaobaoName = "tb_" + name }));
+            QueryInfo();
+            NewUserLoggedOn();
+            Assert.Equal((UserLevel)0, Jobs.Engine.CurrentContext.UserLevel & UserLevel.TAOBAO);
+        }
+
+        [Fact]
         public void JbBindJytSetsTheJytAccount()
         {
             string name = NewUserLoggedOn();
@@ -189,11 +200,15 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
         public void ViewCouponPagesTheFilteredCoupons()
         {
             Jobs.LogOn("demo", "123456");
-            var fields = Jobs.Ok("USER", "VIEWCOUPON", new Dictionary<string, object> { { "status", 0 }, { "type", 0 }, { "pageno", 1 }, { "pagesize", 5 } });
+            Func<int, int, Outcome> view = (status, type) => Jobs.Ok("USER", "VIEWCOUPON", new Dictionary<string, object> { { "status", status }, { "type", type }, { "pageno", 1 }, { "pagesize", 5 } });
+            var fields = view(2, 1);
             var coupon = ((ObservableCollection<CouponItem>)fields["couponlist"]).Single();
             Assert.Equal("C1001", coupon.Couponcode);
             Assert.Equal("满100可用", coupon.Condition);
             Assert.Equal(1, fields["total_results"]);
+            Assert.Equal(3, view(1, 1)["total_results"]);
+            coupon = ((ObservableCollection<CouponItem>)view(1, 2)["couponlist"]).Single();
+            Assert.Equal(new[] { "C1002", "已经使用" }, new[] { coupon.Couponcode, coupon.Status });
         }
 
         // ---- MireVo user services through the request classes ----

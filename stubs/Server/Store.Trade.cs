@@ -1,12 +1,11 @@
-// Back-end stand-in (stubs/Server): the TRADE area's store: orders paid from the buyer's balance, their
-// refunds and messages, and the wares and freight templates of data.xml's <Trade> section.
+// Back-end stand-in (stubs/Server): the TRADE area's store: orders for the wares of Store.Shop's catalogue,
+// paid from the buyer's balance, their refunds and messages, and the freight templates of data.xml's <Trade> section.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using cn.fennonex.desktop.fenxiao.service.protocol;
 using cn.fennonex.desktop.fenxiao.service.protocol.status;
-using FennoNex.Material.ServiceDataContract;
 using FennoNex.Material.ServiceDataContract.Order;
 
 namespace StubServer
@@ -42,6 +41,9 @@ namespace StubServer
         /// <summary>退款留言与退款各步的记录，先发的在前</summary>
         public readonly List<OrderMessageInfo> OrderMessages = new List<OrderMessageInfo>();
 
+        /// <summary>MireVo 下单时带来、订单应答原样答回的字段（bcontact、propnames、zip、postway），按订单号</summary>
+        public readonly Dictionary<string, Dictionary<string, object>> OrderInputs = new Dictionary<string, Dictionary<string, object>>();
+
         private int orderSeq;
 
         /// <summary>data.xml 的 Trade 区</summary>
@@ -51,29 +53,11 @@ namespace StubServer
         }
 
         /// <summary>
-        /// SOAP 请求的用户：Token 须是 UserName 用户的当前令牌
-        /// </summary>
-        public User TradeUserOf(UserSecurityRequest request)
-        {
-            return TradeUser(u => u.Name == request.UserName, request.Token);
-        }
-
-        /// <summary>
-        /// 令牌相符的用户，否则 TOKEN_EXPIRED
-        /// </summary>
-        public User TradeUser(Func<User, bool> who, string token)
-        {
-            return Users.FirstOrDefault(u => who(u) && u.Token != null && u.Token == token)
-                ?? throw new TradeFault(TradeResponseStatusCode.TOKEN_EXPIRED);
-        }
-
-        /// <summary>
-        /// 下单并从买家余额付款；商品须在目录中且库存足够
+        /// 下单并从买家余额付款；商品须在目录中（其供应商为卖家、进价为单价）且库存足够
         /// </summary>
         public OrderInfo AddOrder(User buyer, string waresId, int num, decimal postFee, string receiverName, string receiverMobile, string receiverAddress, string remark, string tid)
         {
-            XElement ware = TradeData.Elements("Ware").FirstOrDefault(w => (string)w.Attribute("id") == waresId)
-                ?? throw new TradeFault(TradeResponseStatusCode.WARES_NOT_EXIST);
+            XElement ware = WareElement(waresId) ?? throw new TradeFault(TradeResponseStatusCode.WARES_NOT_EXIST);
             if (num < 1 || postFee < 0 || string.IsNullOrEmpty(receiverName) || string.IsNullOrEmpty(receiverAddress))
             {
                 throw new TradeFault(TradeResponseStatusCode.PARAMETER_ERROR);
@@ -82,7 +66,7 @@ namespace StubServer
             {
                 throw new TradeFault(TradeResponseStatusCode.STOCK_NOT_ENOUGH);
             }
-            decimal price = (decimal)ware.Attribute("price");
+            decimal price = (decimal)ware.Attribute("inprice");
             decimal balance;
             Balances.TryGetValue(buyer.Name, out balance);
             if (balance < price * num + postFee)
@@ -97,7 +81,7 @@ namespace StubServer
                 Tid = tid ?? "",
                 WaresID = waresId,
                 Title = (string)ware.Attribute("title"),
-                Seller = (string)ware.Attribute("seller"),
+                Seller = (string)ware.Attribute("supplier"),
                 Buyer = buyer.Name,
                 Price = price,
                 Num = num,

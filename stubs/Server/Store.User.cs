@@ -26,6 +26,8 @@ namespace StubServer
         public string Mobile;
         public string Email;
         public string Company;
+        /// <summary>联系方式，"名称|号码"</summary>
+        public string Contact = "";
         public string TaobaoName = "";
         public string PaipaiName = "";
         public int Jytuserid;
@@ -37,7 +39,7 @@ namespace StubServer
     {
         private List<User> users;
 
-        /// <summary>用户（首次读取时载入 data.xml 的 Users 区，password、paypass 为明文）</summary>
+        /// <summary>用户（首次读取时载入 data.xml 的 Users 区，password、paypass 为明文，contact 为“名称|号码”）</summary>
         public List<User> Users
         {
             get
@@ -51,7 +53,9 @@ namespace StubServer
                         Password = PasswordOf((string)u.Attribute("password")),
                         PayPass = PasswordOf((string)u.Attribute("paypass")),
                         Level = (int)u.Attribute("level"),
-                        Mobile = (string)u.Attribute("mobile")
+                        Mobile = (string)u.Attribute("mobile"),
+                        TrueName = (string)u.Attribute("truename"),
+                        Contact = (string)u.Attribute("contact")
                     }).ToList();
                 }
                 return users;

@@ -11,7 +11,7 @@ namespace StubServer
         private object AddOrder(object body)
         {
             AddOrderRequest r = (AddOrderRequest)body;
-            return new AddOrderResponse { Order = Store.AddOrder(Store.TradeUserOf(r), r.WaresID, r.Num, 0m, r.ReceiverName, r.ReceiverMobile, r.ReceiverAddress, r.Remark, r.Tid) };
+            return new AddOrderResponse { Order = Store.AddOrder(Store.UserOf(r), r.WaresID, r.Num, 0m, r.ReceiverName, r.ReceiverMobile, r.ReceiverAddress, r.Remark, r.Tid) };
         }
 
         /// <summary>
@@ -21,7 +21,7 @@ namespace StubServer
         private object GetOrderList(object body)
         {
             GetOrderListRequest r = (GetOrderListRequest)body;
-            var orders = Store.OrdersOf(Store.TradeUserOf(r), o => (r.Status == 0 || o.Status == r.Status) && (string.IsNullOrEmpty(r.WaresID) || o.WaresID == r.WaresID));
+            var orders = Store.OrdersOf(Store.UserOf(r), o => (r.Status == 0 || o.Status == r.Status) && (string.IsNullOrEmpty(r.WaresID) || o.WaresID == r.WaresID));
             int size = r.PageSize > 0 ? r.PageSize : 20;
             return new GetOrderListResponse { OrderList = orders.Skip((Math.Max(r.PageNo, 1) - 1) * size).Take(size).ToList(), TotalCount = orders.Count };
         }
@@ -30,77 +30,77 @@ namespace StubServer
         private object GetOrderInfo(object body)
         {
             GetOrderInfoRequest r = (GetOrderInfoRequest)body;
-            return new GetOrderInfoResponse { Order = Store.OrderOf(Store.TradeUserOf(r), r.OrderID) };
+            return new GetOrderInfoResponse { Order = Store.OrderOf(Store.UserOf(r), r.OrderID) };
         }
 
         [Soap("SendGoods")]
         private object SendGoods(object body)
         {
             SendGoodsRequest r = (SendGoodsRequest)body;
-            return new SendGoodsResponse { Order = Store.SendGoods(Store.TradeUserOf(r), r.OrderID, r.CompanyCode, r.OutSid) };
+            return new SendGoodsResponse { Order = Store.SendGoods(Store.UserOf(r), r.OrderID, r.CompanyCode, r.OutSid) };
         }
 
         [Soap("ApplyRefund")]
         private object ApplyRefund(object body)
         {
             ApplyRefundRequest r = (ApplyRefundRequest)body;
-            return new ApplyRefundResponse { Refund = Store.ApplyRefund(Store.TradeUserOf(r), r.OrderID, r.RefundType, r.Amount, r.Reason) };
+            return new ApplyRefundResponse { Refund = Store.ApplyRefund(Store.UserOf(r), r.OrderID, r.RefundType, r.Amount, r.Reason) };
         }
 
         [Soap("AgreeApplyRefund")]
         private object AgreeApplyRefund(object body)
         {
             AgreeApplyRefundRequest r = (AgreeApplyRefundRequest)body;
-            return new AgreeApplyRefundResponse { Refund = Store.DecideRefund(Store.TradeUserOf(r), r.OrderID, 1, true, null) };
+            return new AgreeApplyRefundResponse { Refund = Store.DecideRefund(Store.UserOf(r), r.OrderID, 1, true, null) };
         }
 
         [Soap("DisAgreeApplyRefund")]
         private object DisAgreeApplyRefund(object body)
         {
             DisAgreeApplyRefundRequest r = (DisAgreeApplyRefundRequest)body;
-            return new DisAgreeApplyRefundResponse { Refund = Store.DecideRefund(Store.TradeUserOf(r), r.OrderID, 1, false, r.Reason) };
+            return new DisAgreeApplyRefundResponse { Refund = Store.DecideRefund(Store.UserOf(r), r.OrderID, 1, false, r.Reason) };
         }
 
         [Soap("AgreeRefund")]
         private object AgreeRefund(object body)
         {
             AgreeRefundRequest r = (AgreeRefundRequest)body;
-            return new AgreeRefundResponse { Refund = Store.DecideRefund(Store.TradeUserOf(r), r.OrderID, 5, true, null) };
+            return new AgreeRefundResponse { Refund = Store.DecideRefund(Store.UserOf(r), r.OrderID, 5, true, null) };
         }
 
         [Soap("DisAgreeRefund")]
         private object DisAgreeRefund(object body)
         {
             DisAgreeRefundRequest r = (DisAgreeRefundRequest)body;
-            return new DisAgreeRefundResponse { Refund = Store.DecideRefund(Store.TradeUserOf(r), r.OrderID, 5, false, r.Reason) };
+            return new DisAgreeRefundResponse { Refund = Store.DecideRefund(Store.UserOf(r), r.OrderID, 5, false, r.Reason) };
         }
 
         [Soap("ReturnGoods")]
         private object ReturnGoods(object body)
         {
             ReturnGoodsRequest r = (ReturnGoodsRequest)body;
-            return new ReturnGoodsResponse { Refund = Store.ReturnGoods(Store.TradeUserOf(r), r.OrderID, r.CompanyCode, r.OutSid) };
+            return new ReturnGoodsResponse { Refund = Store.ReturnGoods(Store.UserOf(r), r.OrderID, r.CompanyCode, r.OutSid) };
         }
 
         [Soap("GetRefundInfo")]
         private object GetRefundInfo(object body)
         {
             GetRefundInfoRequest r = (GetRefundInfoRequest)body;
-            return new GetRefundInfoResponse { Refund = Store.RefundOf(Store.TradeUserOf(r), r.OrderID) };
+            return new GetRefundInfoResponse { Refund = Store.RefundOf(Store.UserOf(r), r.OrderID) };
         }
 
         [Soap("SendMessage")]
         private object SendMessage(object body)
         {
             SendMessageRequest r = (SendMessageRequest)body;
-            return new SendMessageResponse { Message = Store.SendOrderMessage(Store.TradeUserOf(r), r.OrderID, r.Content) };
+            return new SendMessageResponse { Message = Store.SendOrderMessage(Store.UserOf(r), r.OrderID, r.Content) };
         }
 
         [Soap("GetMessageInfoList")]
         private object GetMessageInfoList(object body)
         {
             GetMessageInfoListRequest r = (GetMessageInfoListRequest)body;
-            return new GetMessageInfoListResponse { MessageList = Store.MessagesOf(Store.TradeUserOf(r), r.OrderID) };
+            return new GetMessageInfoListResponse { MessageList = Store.MessagesOf(Store.UserOf(r), r.OrderID) };
         }
     }
 }

@@ -1,5 +1,5 @@
 // Back-end stand-in (stubs/Server): the MireVo trade services (cn.fennonex.api.trade*, itemquerybyid,
-// tradetemplateget) on the TRADE store. The pay password is the user's log-on password.
+// tradetemplateget) on the TRADE store. paypass is checked against the user's pay password.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -12,6 +12,7 @@ using cn.fennonex.desktop.fenxiao.service.protocol.response;
 using cn.fennonex.desktop.fenxiao.service.protocol.response.shop;
 using cn.fennonex.desktop.fenxiao.service.protocol.response.trade;
 using cn.fennonex.desktop.fenxiao.service.protocol.status;
+using FennoNex.Material.ServiceDataContract;
 using FennoNex.Material.ServiceDataContract.Order;
 
 namespace StubServer
@@ -19,7 +20,7 @@ namespace StubServer
     public partial class StubServer
     {
         /// <summary>
-        /// 新增一笔订单并付款：收货地址为省市区与地址相连；paypass 有则须相符；答总额
+        /// 新增一笔订单并付款：收货地址为省市区与地址相连；paypass 有则须相符；记下订单应答答回的字段；答总额
         /// </summary>
         [MireVo("cn.fennonex.api.tradeadd")]
         private string TradeAddMireVo(IDictionary<string, string> form)
@@ -37,8 +38,14 @@ namespace StubServer
                 decimal.TryParse(Field(form, "post_value"), out post);
                 string address = string.Join(" ", new[] { "receiver_state", "receiver_city", "receiver_district", "receiver_address" }
                     .Select(k => TradeText(form, k)).Where(s => !string.IsNullOrEmpty(s)));
-                response.Amount = Store.AddOrder(u, Field(form, "waresid"), num, post, TradeText(form, "receiver_name"),
-                    Field(form, "receiver_mobile"), address, TradeText(form, "remark"), Field(form, "tid")).Amount.ToString("0.00");
+                OrderInfo order = Store.AddOrder(u, Field(form, "waresid"), num, post, TradeText(form, "receiver_name"),
+                    Field(form, "receiver_mobile"), address, TradeText(form, "remark"), Field(form, "tid"));
+                Store.OrderInputs[order.OrderID] = new Dictionary<string, object>
+                {
+                    { "bcontact", TradeText(form, "bcontact") ?? "" }, { "propnames", TradeText(form, "propnames") ?? "" },
+                    { "zip", Field(form, "zip") ?? "" }, { "postway", Field(form, "postway") ?? "" }
+                };
+                response.Amount = order.Amount.ToString("0.00");
             });
         }
 
@@ -60,7 +67,7 @@ namespace StubServer
                     return new Tid_numidEntities
                     {
                         Tid = tid,
-                        Waresid = Store.TradeData.Elements("Ware").Any(w => (string)w.Attribute("id") == outer) ? outer : "",
+                        Waresid = Store.WareElement(outer) != null ? outer : "",
                         FennonexOrderid = order == null ? "" : order.OrderID,
                         FennonexOrderStatus = order == null ? "" : order.Status.ToString()
                     };
@@ -242,13 +249,23 @@ namespace StubServer
         }
 
         /// <summary>
-        /// 交易服务的应答：令牌须为 userid 用户的当前令牌，work 成功答 SUCCESS，TradeFault 答其状态码
+        /// 交易服务的应答：令牌须为 userid 用户的当前令牌（Store.UserOf，不符答 TOKEN_EXPIRED），
+        /// work 成功答 SUCCESS，TradeFault 答其状态码
         /// </summary>
         private string TradeReply<T>(T response, IDictionary<string, string> form, Action<User> work) where T : MireVoResponse<TradeResponseStatusCode>, new()
         {
+            User user;
             try
             {
-                work(Store.TradeUser(u => u.Id == Field(form, "userid"), Field(form, "token")));
+                user = Store.UserOf(new UserSecurityRequest { UserName = Store.Users.FirstOrDefault(u => u.Id == Field(form, "userid"))?.Name, Token = Field(form, "token") });
+            }
+            catch (StubFault)
+            {
+                return MireVoXml(new T { Status = (int)TradeResponseStatusCode.TOKEN_EXPIRED });
+            }
+            try
+            {
+                work(user);
                 response.Status = (int)TradeResponseStatusCode.SUCCESS;
             }
             catch (TradeFault e)
@@ -271,7 +288,7 @@ namespace StubServer
 
         private static void TradePayPass(User user, string paypass)
         {
-            if (paypass != user.Password)
+            if (paypass != user.PayPass)
             {
                 throw new TradeFault(TradeResponseStatusCode.PAYPASS_ERROR);
             }
@@ -283,18 +300,34 @@ namespace StubServer
             return HttpUtility.UrlDecode(Field(form, key));
         }
 
-        /// <summary>订单在 TradeItem/TradegetResponse 中的字段</summary>
-        private static Dictionary<string, object> TradeFields(OrderInfo o)
+        /// <summary>
+        /// 订单在 TradeItem/TradegetResponse 中的字段：订单本身、卖家用户的真实姓名、手机与联系方式、目录商品的图片，
+        /// 与下单时记下的字段（SOAP 下的单没有，为空串）；下单即付款，订购与交易时间同下单时间
+        /// </summary>
+        private Dictionary<string, object> TradeFields(OrderInfo o)
         {
-            return new Dictionary<string, object>
+            User seller = Store.UserNamed(o.Seller);
+            string time = o.AddTime.ToString("yyyy-MM-dd HH:mm:ss");
+            Dictionary<string, object> fields = new Dictionary<string, object>
             {
                 { "orderid", o.OrderID }, { "tid", o.Tid }, { "waresid", o.WaresID }, { "title", o.Title }, { "seller", o.Seller },
-                { "sellertruename", "" }, { "sellermobile", "" }, { "buyer", o.Buyer }, { "buyertruename", o.ReceiverName },
+                { "sellertruename", seller.TrueName }, { "sellermobile", seller.Mobile }, { "scontact", seller.Contact },
+                { "image", (string)Store.WareElement(o.WaresID).Attribute("image") }, { "buyer", o.Buyer }, { "buyertruename", o.ReceiverName },
                 { "buyermobile", o.ReceiverMobile }, { "consigneeaddress", o.ReceiverAddress }, { "remark", o.Remark },
                 { "inprice", (double)o.Price }, { "num", o.Num }, { "postfee", (double)o.PostFee }, { "order_status", o.Status },
                 { "rfstatus", o.RefundStatus }, { "company_code", o.CompanyCode }, { "out_sid", o.OutSid },
-                { "addtime", o.AddTime.ToString("yyyy-MM-dd HH:mm:ss") }
+                { "addtime", time }, { "dgtime", time }, { "tradtime", time },
+                { "bcontact", "" }, { "propnames", "" }, { "zip", "" }, { "postway", "" }
             };
+            Dictionary<string, object> inputs;
+            if (Store.OrderInputs.TryGetValue(o.OrderID, out inputs))
+            {
+                foreach (KeyValuePair<string, object> input in inputs)
+                {
+                    fields[input.Key] = input.Value;
+                }
+            }
+            return fields;
         }
 
         /// <summary>

@@ -1,7 +1,9 @@
 // Back-end stand-in (stubs/Server): the MireVo user services (registuser, jytuseractive,
 // updateinfo, updatepwd, getversionswitchquestionlist, specialticket). Token checks: MireVo.cs.
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Linq;
 using System.Web;
 using cn.fennonex.desktop.fenxiao.service.model.user;
@@ -136,19 +138,20 @@ namespace StubServer
             });
         }
 
-        /// <summary>兑换券：按 status（券状态）、type（0 为全部）筛选，pageno、pagesize（默认20）分页</summary>
+        /// <summary>兑换券：status 1 全部、2 可使用（未使用且未过失效时间），type 1 全部、2 专属（data.xml 标 exclusive），pageno、pagesize（默认20）分页</summary>
         [MireVo("cn.fennonex.api.specialticket")]
         private string SpecialTicket(IDictionary<string, string> form)
         {
             User user = MireVoUser(form);
             int status, type, pageNo, pageSize = 20;
             if (!int.TryParse(Field(form, "status"), out status) || !int.TryParse(Field(form, "type"), out type)
-                || !int.TryParse(Field(form, "pageno"), out pageNo) || pageNo < 1
+                || (status != 1 && status != 2) || (type != 1 && type != 2) || !int.TryParse(Field(form, "pageno"), out pageNo) || pageNo < 1
                 || (Field(form, "pagesize") != null && (!int.TryParse(form["pagesize"], out pageSize) || pageSize < 1)))
             {
                 return MireVoStatus("cn.fennonex.api.specialticket", "PARAMETER_ERROR");
             }
-            var coupons = Coupons(user).Where(c => (int)c.Attribute("status") == status && (type == 0 || (int)c.Attribute("type") == type)).ToList();
+            var coupons = Coupons(user).Where(c => (status == 1 || ((int)c.Attribute("status") == 0 && DateTime.Parse((string)c.Attribute("invalidtime"), CultureInfo.InvariantCulture) > DateTime.Now))
+                && (type == 1 || (string)c.Attribute("exclusive") == "1")).ToList();
             return MireVoXml(new GetCouponResponse
             {
                 Status = (int)UserResponseStatusCode.SUCCESS,
@@ -160,7 +163,7 @@ namespace StubServer
                     Provider = HttpUtility.UrlEncode((string)c.Attribute("provider")),
                     Amount = (string)c.Attribute("amount"),
                     TypeInt = (int)c.Attribute("type"),
-                    CstatusInt = status,
+                    CstatusInt = (int)c.Attribute("status"),
                     Condition = HttpUtility.UrlEncode((string)c.Attribute("condition")),
                     InvalidtimeString = (string)c.Attribute("invalidtime")
                 }))

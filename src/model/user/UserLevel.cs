@@ -41,7 +41,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.user
         /// </summary>
         JYT = 128,
         /// <summary>
-        /// 已签到
+        /// 已签署软件分销协议
         /// </summary>
         SIGN = 256
     }

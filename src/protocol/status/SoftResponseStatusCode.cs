@@ -13,7 +13,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.status
         PARAMETER_ERROR = 102,
         [MireVoResponseStatusCode(true, 103, "令牌已失效，请重新登录", TokenReset = true)]
         TOKEN_EXPIRED = 103,
-        [MireVoResponseStatusCode(true, 501, "今天已签到")]
+        [MireVoResponseStatusCode(true, 501, "已签署软件分销协议")]
         ALREADY_SIGNED = 501
     }
 }

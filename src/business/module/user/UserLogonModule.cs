@@ -13,7 +13,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.user
     public class UserLogonModule : BusinessModule
     {
         /// <summary>
-        /// 登录成功后把令牌、用户编号、用户名和用户等级写入上下文，并刷新引擎
+        /// 登录成功后把令牌、用户编号、用户名和用户等级写入上下文，丢掉上一用户的信息，并刷新引擎
         /// </summary>
         protected override void Execute(object context)
         {
@@ -52,6 +52,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.user
                         executeContext.CurrentContext.UserId = response.UserId;
                         executeContext.CurrentContext.UserName = request.UserName;
                         executeContext.CurrentContext.UserLevelInt = response.UserLevel;
+                        executeContext.CurrentContext.User = null;
                         executeContext.CurrentEngine.RefreshEngine();
                         fields = response.Fields;
                     }

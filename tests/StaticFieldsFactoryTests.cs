@@ -1,5 +1,6 @@
 using System.Linq;
 using cn.fennonex.desktop.fenxiao.service.model.stat;
+using cn.fennonex.desktop.fenxiao.service.model.stat.shop;
 using Xunit;
 
 namespace cn.fennonex.desktop.fenxiao.service.Tests
@@ -45,6 +46,20 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
             Assert.Equal(new[] { "雪纺连衣裙/连衣裙", "针织连衣裙/连衣裙", "短袖T恤/T恤", "5G手机/智能手机" }, ds.ShopItemLevelThree.Select(r => r.Name + "/" + r.ShopItemLevelTwoRow.Name));
             Assert.Equal("女装/女士精品", ds.ShopItemLevelThree.First().ShopItemLevelTwoRow.ShopItemLevelOneRow.Name);
             Assert.Equal("无", ds.TOPItemStatus.Single(r => r.IsDefault).Code);
+        }
+
+        [Fact]
+        public void NoneRowsHangUnderTheirOwnCategory()
+        {
+            var ds = StaticFieldsFactory.ShopItemInfoInstance;
+            var noneRows = ds.ShopItemLevelOne.Where(r => r.ID == -1).ToList();
+            Assert.Equal(new[] { "服饰鞋包", "手机数码" }, noneRows.Select(r => r.ShopItemLevelRow.Name));
+            foreach (var none in noneRows)
+            {
+                var child = (ShopItemInfoDataSet.ShopItemLevelTwoRow)Assert.Single(none.GetChildRows("FK_ShopItemLevelOne_ShopItemLevelTwo"));
+                Assert.Equal("无", child.Name);
+                Assert.Same(none, child.ShopItemLevelOneRow);
+            }
         }
 
         [Fact]

@@ -27,10 +27,10 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat.shop {
             base.Tables.Add(this.tableShopItemExamine = new ShopItemExamineDataTable());
             base.Tables.Add(this.tableUndercarriageReason = new UndercarriageReasonDataTable());
             base.Tables.Add(this.tableTOPItemStatus = new TOPItemStatusDataTable());
-            // 仅关系，不建约束：每个一级分类下都有编号为 -1 的“无”行
-            base.Relations.Add(new DataRelation("FK_ShopItemLevel_ShopItemLevelOne", this.tableShopItemLevel.IDColumn, this.tableShopItemLevelOne.ParentIDColumn, false));
-            base.Relations.Add(new DataRelation("FK_ShopItemLevelOne_ShopItemLevelTwo", this.tableShopItemLevelOne.IDColumn, this.tableShopItemLevelTwo.ParentIDColumn, false));
-            base.Relations.Add(new DataRelation("FK_ShopItemLevelTwo_ShopItemLevelThree", this.tableShopItemLevelTwo.IDColumn, this.tableShopItemLevelThree.ParentIDColumn, false));
+            // 仅关系，不建约束；按添加时所给的上级行（隐藏列 …_Id）关联，不按编号：每个一级分类下都有编号为 -1 的“无”行
+            base.Relations.Add(new DataRelation("FK_ShopItemLevel_ShopItemLevelOne", this.tableShopItemLevel.ShopItemLevel_IdColumn, this.tableShopItemLevelOne.ShopItemLevel_IdColumn, false));
+            base.Relations.Add(new DataRelation("FK_ShopItemLevelOne_ShopItemLevelTwo", this.tableShopItemLevelOne.ShopItemLevelOne_IdColumn, this.tableShopItemLevelTwo.ShopItemLevelOne_IdColumn, false));
+            base.Relations.Add(new DataRelation("FK_ShopItemLevelTwo_ShopItemLevelThree", this.tableShopItemLevelTwo.ShopItemLevelTwo_IdColumn, this.tableShopItemLevelThree.ShopItemLevelTwo_IdColumn, false));
         }
 
         /// <summary>
@@ -76,16 +76,23 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat.shop {
         public partial class ShopItemLevelDataTable : TypedTableBase<ShopItemLevelRow> {
             private DataColumn columnID;
             private DataColumn columnName;
+            private DataColumn columnShopItemLevel_Id;
             public ShopItemLevelDataTable() {
                 this.TableName = "ShopItemLevel";
                 this.columnID = this.Columns.Add("ID", typeof(int));
                 this.columnName = this.Columns.Add("Name", typeof(string));
+                this.columnShopItemLevel_Id = new DataColumn("ShopItemLevel_Id", typeof(int), null, MappingType.Hidden);
+                this.Columns.Add(this.columnShopItemLevel_Id);
+                this.columnShopItemLevel_Id.AutoIncrement = true;
+                this.columnShopItemLevel_Id.AllowDBNull = false;
+                this.columnShopItemLevel_Id.Unique = true;
             }
             public DataColumn IDColumn { get { return this.columnID; } }
             public DataColumn NameColumn { get { return this.columnName; } }
+            public DataColumn ShopItemLevel_IdColumn { get { return this.columnShopItemLevel_Id; } }
             public ShopItemLevelRow AddShopItemLevelRow(int ID, string Name) {
                 ShopItemLevelRow rowShopItemLevelRow = ((ShopItemLevelRow)(this.NewRow()));
-                rowShopItemLevelRow.ItemArray = new object[] { ID, Name };
+                rowShopItemLevelRow.ItemArray = new object[] { ID, Name, null };
                 this.Rows.Add(rowShopItemLevelRow);
                 return rowShopItemLevelRow;
             }
@@ -98,22 +105,34 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat.shop {
             private DataColumn columnName;
             private DataColumn columnPId;
             private DataColumn columnParentID;
+            private DataColumn columnShopItemLevelOne_Id;
+            private DataColumn columnShopItemLevel_Id;
             public ShopItemLevelOneDataTable() {
                 this.TableName = "ShopItemLevelOne";
                 this.columnID = this.Columns.Add("ID", typeof(int));
                 this.columnName = this.Columns.Add("Name", typeof(string));
                 this.columnPId = this.Columns.Add("PId", typeof(string));
                 this.columnParentID = this.Columns.Add("ParentID", typeof(int));
+                this.columnShopItemLevelOne_Id = new DataColumn("ShopItemLevelOne_Id", typeof(int), null, MappingType.Hidden);
+                this.Columns.Add(this.columnShopItemLevelOne_Id);
+                this.columnShopItemLevelOne_Id.AutoIncrement = true;
+                this.columnShopItemLevelOne_Id.AllowDBNull = false;
+                this.columnShopItemLevelOne_Id.Unique = true;
+                this.columnShopItemLevel_Id = new DataColumn("ShopItemLevel_Id", typeof(int), null, MappingType.Hidden);
+                this.Columns.Add(this.columnShopItemLevel_Id);
             }
             public DataColumn IDColumn { get { return this.columnID; } }
             public DataColumn NameColumn { get { return this.columnName; } }
             public DataColumn PIdColumn { get { return this.columnPId; } }
             public DataColumn ParentIDColumn { get { return this.columnParentID; } }
+            public DataColumn ShopItemLevelOne_IdColumn { get { return this.columnShopItemLevelOne_Id; } }
+            public DataColumn ShopItemLevel_IdColumn { get { return this.columnShopItemLevel_Id; } }
             public ShopItemLevelOneRow AddShopItemLevelOneRow(int ID, string Name, string PId, ShopItemLevelRow parentShopItemLevelRowByFK_ShopItemLevel_ShopItemLevelOne) {
                 ShopItemLevelOneRow rowShopItemLevelOneRow = ((ShopItemLevelOneRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] { ID, Name, PId, null };
+                object[] columnValuesArray = new object[] { ID, Name, PId, null, null, null };
                 if ((parentShopItemLevelRowByFK_ShopItemLevel_ShopItemLevelOne != null)) {
                     columnValuesArray[3] = parentShopItemLevelRowByFK_ShopItemLevel_ShopItemLevelOne[0];
+                    columnValuesArray[5] = parentShopItemLevelRowByFK_ShopItemLevel_ShopItemLevelOne[2];
                 }
                 rowShopItemLevelOneRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowShopItemLevelOneRow);
@@ -128,22 +147,34 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat.shop {
             private DataColumn columnName;
             private DataColumn columnPId;
             private DataColumn columnParentID;
+            private DataColumn columnShopItemLevelTwo_Id;
+            private DataColumn columnShopItemLevelOne_Id;
             public ShopItemLevelTwoDataTable() {
                 this.TableName = "ShopItemLevelTwo";
                 this.columnID = this.Columns.Add("ID", typeof(int));
                 this.columnName = this.Columns.Add("Name", typeof(string));
                 this.columnPId = this.Columns.Add("PId", typeof(string));
                 this.columnParentID = this.Columns.Add("ParentID", typeof(int));
+                this.columnShopItemLevelTwo_Id = new DataColumn("ShopItemLevelTwo_Id", typeof(int), null, MappingType.Hidden);
+                this.Columns.Add(this.columnShopItemLevelTwo_Id);
+                this.columnShopItemLevelTwo_Id.AutoIncrement = true;
+                this.columnShopItemLevelTwo_Id.AllowDBNull = false;
+                this.columnShopItemLevelTwo_Id.Unique = true;
+                this.columnShopItemLevelOne_Id = new DataColumn("ShopItemLevelOne_Id", typeof(int), null, MappingType.Hidden);
+                this.Columns.Add(this.columnShopItemLevelOne_Id);
             }
             public DataColumn IDColumn { get { return this.columnID; } }
             public DataColumn NameColumn { get { return this.columnName; } }
             public DataColumn PIdColumn { get { return this.columnPId; } }
             public DataColumn ParentIDColumn { get { return this.columnParentID; } }
+            public DataColumn ShopItemLevelTwo_IdColumn { get { return this.columnShopItemLevelTwo_Id; } }
+            public DataColumn ShopItemLevelOne_IdColumn { get { return this.columnShopItemLevelOne_Id; } }
             public ShopItemLevelTwoRow AddShopItemLevelTwoRow(int ID, string Name, string PId, ShopItemLevelOneRow parentShopItemLevelOneRowByFK_ShopItemLevelOne_ShopItemLevelTwo) {
                 ShopItemLevelTwoRow rowShopItemLevelTwoRow = ((ShopItemLevelTwoRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] { ID, Name, PId, null };
+                object[] columnValuesArray = new object[] { ID, Name, PId, null, null, null };
                 if ((parentShopItemLevelOneRowByFK_ShopItemLevelOne_ShopItemLevelTwo != null)) {
                     columnValuesArray[3] = parentShopItemLevelOneRowByFK_ShopItemLevelOne_ShopItemLevelTwo[0];
+                    columnValuesArray[5] = parentShopItemLevelOneRowByFK_ShopItemLevelOne_ShopItemLevelTwo[4];
                 }
                 rowShopItemLevelTwoRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowShopItemLevelTwoRow);
@@ -158,22 +189,27 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat.shop {
             private DataColumn columnName;
             private DataColumn columnPId;
             private DataColumn columnParentID;
+            private DataColumn columnShopItemLevelTwo_Id;
             public ShopItemLevelThreeDataTable() {
                 this.TableName = "ShopItemLevelThree";
                 this.columnID = this.Columns.Add("ID", typeof(int));
                 this.columnName = this.Columns.Add("Name", typeof(string));
                 this.columnPId = this.Columns.Add("PId", typeof(string));
                 this.columnParentID = this.Columns.Add("ParentID", typeof(int));
+                this.columnShopItemLevelTwo_Id = new DataColumn("ShopItemLevelTwo_Id", typeof(int), null, MappingType.Hidden);
+                this.Columns.Add(this.columnShopItemLevelTwo_Id);
             }
             public DataColumn IDColumn { get { return this.columnID; } }
             public DataColumn NameColumn { get { return this.columnName; } }
             public DataColumn PIdColumn { get { return this.columnPId; } }
             public DataColumn ParentIDColumn { get { return this.columnParentID; } }
+            public DataColumn ShopItemLevelTwo_IdColumn { get { return this.columnShopItemLevelTwo_Id; } }
             public ShopItemLevelThreeRow AddShopItemLevelThreeRow(int ID, string Name, string PId, ShopItemLevelTwoRow parentShopItemLevelTwoRowByFK_ShopItemLevelTwo_ShopItemLevelThree) {
                 ShopItemLevelThreeRow rowShopItemLevelThreeRow = ((ShopItemLevelThreeRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] { ID, Name, PId, null };
+                object[] columnValuesArray = new object[] { ID, Name, PId, null, null };
                 if ((parentShopItemLevelTwoRowByFK_ShopItemLevelTwo_ShopItemLevelThree != null)) {
                     columnValuesArray[3] = parentShopItemLevelTwoRowByFK_ShopItemLevelTwo_ShopItemLevelThree[0];
+                    columnValuesArray[4] = parentShopItemLevelTwoRowByFK_ShopItemLevelTwo_ShopItemLevelThree[4];
                 }
                 rowShopItemLevelThreeRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowShopItemLevelThreeRow);

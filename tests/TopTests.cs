@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using cn.fennonex.desktop.fenxiao.service.business;
 using cn.fennonex.desktop.fenxiao.service.business.module;
@@ -132,6 +134,23 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
             string desc = "<p>说明<img src=\"" + path + "\"></p>";
             Assert.Equal(desc, OneKeyUpHelper.GetImagePath(desc, "2000001", Demo, "图"));
             Assert.Equal("", OneKeyUpHelper.UploadImg(1, new FileItem("a.exe", content), "图", "a.exe", Demo));
+        }
+
+        [Fact]
+        public void GetImagePathReHostsOtherSellersPicturesThroughTheProxy()
+        {
+            byte[] a = { 1, 2, 3 }, b = { 4, 5, 6 };
+            string own = OneKeyUpHelper.UploadImg(1, new FileItem("o.png", a), "图", "o.png", Demo);
+            string[] others = { OneKeyUpHelper.UploadImg(1, new FileItem("a.png", a), "图", "a.png", Other), OneKeyUpHelper.UploadImg(1, new FileItem("b.gif", b), "图", "b.gif", Other) };
+            string desc = "<img src=\"" + own + "\"><img src=\"" + others[0] + "\"><img alt=\"b\" src=\"" + others[1] + "\" />";
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", 18080); // 图片主机由后端替身代答
+            try { desc = OneKeyUpHelper.GetImagePath(desc, "2000001", Demo, "图"); }
+            finally { WebRequest.DefaultWebProxy = proxy; }
+            var urls = Regex.Matches(desc, "src=\"([^\"]*)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+            Assert.Equal(own, urls[0]);
+            Assert.All(urls.Skip(1), u => Assert.Matches("/imgextra/2000001/", u));
+            lock (server.Store) Assert.Equal(new[] { a, b }, urls.Skip(1).Select(u => server.Store.TopPictures[u]));
         }
 
         [Fact]

@@ -103,6 +103,11 @@ namespace StubServer
         /// </summary>
         partial void ReadMultipart(HttpListenerRequest request, IDictionary<string, string> form);
 
+        /// <summary>
+        /// 图片主机钩子（由 TOP 一方实现）：GET 已上传图片的地址时答其内容并置 served
+        /// </summary>
+        partial void ServePicture(HttpListenerContext context, ref bool served);
+
         private void Listen()
         {
             while (true)
@@ -124,6 +129,12 @@ namespace StubServer
         {
             HttpListenerContext context = (HttpListenerContext)state;
             string path = context.Request.Url.AbsolutePath;
+            bool served = false;
+            ServePicture(context, ref served);
+            if (served)
+            {
+                return;
+            }
             int status = 200;
             string answer;
             try

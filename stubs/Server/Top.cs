@@ -1,5 +1,6 @@
 // Back-end stand-in (stubs/Server): the Taobao TOP gateway (/router/rest) that DefaultTopClient posts to:
-// the sign and session checks, multipart uploads, and the taobao.* methods the tree calls.
+// the sign and session checks, multipart uploads, and the taobao.* methods the tree calls; also the picture host
+// (imgNN.taobaocdn.com, reached through a client's proxy) serving the uploaded pictures.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -219,6 +220,25 @@ namespace StubServer
             Store.TopPictures.Add(path, Convert.FromBase64String(form["@img"]));
             return TopAnswer(form, new XElement("picture", new XElement("picture_id", id), new XElement("picture_path", path),
                 new XElement("title", Field(form, "title")), new XElement("picture_category_id", form["picture_category_id"])));
+        }
+
+        /// <summary>
+        /// 图片主机：GET taobao.picture.upload 给出的图片地址（经代理时为完整地址，直接访问时为其路径）答所存内容
+        /// </summary>
+        partial void ServePicture(HttpListenerContext context, ref bool served)
+        {
+            byte[] content;
+            lock (Store)
+            {
+                content = Store.TopPictures.Where(p => new Uri(p.Key).AbsolutePath == context.Request.Url.AbsolutePath).Select(p => p.Value).FirstOrDefault();
+            }
+            if (context.Request.HttpMethod == "GET" && content != null)
+            {
+                context.Response.ContentLength64 = content.Length;
+                context.Response.OutputStream.Write(content, 0, content.Length);
+                context.Response.Close();
+                served = true;
+            }
         }
 
         /// <summary>

@@ -43,12 +43,11 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.shop
         /// <returns></returns>
         public static string GetImagePath(string desc, string userid, string topsession, string title)
         {
-            // Matches the whole img tag text, not only the src value, so the Split and Substring
-            // calls below work on the full tag.
-            MatchCollection mc = Regex.Matches(desc, @"<img.*?(?<= )src=""http://img\d+.taobaocdn.com/.*?>", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
+            // Group 1 is the img tag's src address, which the Split and Substring calls below work on.
+            MatchCollection mc = Regex.Matches(desc, @"<img.*?(?<= )src=""(http://img\d+.taobaocdn.com/.*?)"".*?>", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
             foreach (Match m in mc)
             {
-                var imgUrl = m.Value;
+                var imgUrl = m.Groups[1].Value;
                 if (imgUrl.Contains("taobaocdn.com"))
                 {
                     var urlArry = imgUrl.Split('/');
@@ -71,8 +70,8 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.shop
                         {
                             //要下载并上传
                             FileItem f = GetFileItem(imgUrl);
-                            // A failed download removes the tag. A failed upload also yields an
-                            // empty path, which removes it too.
+                            // A failed download removes the address. A failed upload also yields
+                            // an empty path, which removes it too.
                             if (f != null)
                             {
                                 string imgPath = UploadImg(33287916,

@@ -67,7 +67,14 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
         {
             Demo(0);
             lock (store) store.NewToken(store.Users.First(u => u.Name == "demo"));
+            // NOTICE then runs its follow-up module, which the engine refuses after the result: wait
+            // for that refusal so that it does not reach the next test's run.
+            var followUp = new System.Threading.ManualResetEventSlim();
+            System.EventHandler<business.BusinessExceptionEventArgs> refused = (s, e) => followUp.Set();
+            Jobs.Engine.ExceptionEvent += refused;
             var outcome = Jobs.Run("SOFT", "NOTICE");
+            followUp.Wait(System.TimeSpan.FromSeconds(5));
+            Jobs.Engine.ExceptionEvent -= refused;
             Assert.Equal(BusinessModuleExecuteResult.ERROR_STATUS, outcome.Result);
             Assert.Equal((int)SoftResponseStatusCode.TOKEN_EXPIRED, outcome[StringTable.Get(31514)]);
         }

@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Threading;
+using cn.fennonex.desktop.fenxiao.service.business;
 using cn.fennonex.desktop.fenxiao.service.business.module;
 using cn.fennonex.desktop.fenxiao.service.business.module.funds;
 using cn.fennonex.desktop.fenxiao.service.model;
@@ -69,11 +72,11 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
             lock (store) store.NewToken(store.Users.First(u => u.Name == "demo"));
             // NOTICE then runs its follow-up module, which the engine refuses after the result: wait
             // for that refusal so that it does not reach the next test's run.
-            var followUp = new System.Threading.ManualResetEventSlim();
-            System.EventHandler<business.BusinessExceptionEventArgs> refused = (s, e) => followUp.Set();
+            var followUp = new ManualResetEventSlim();
+            EventHandler<BusinessExceptionEventArgs> refused = (s, e) => followUp.Set();
             Jobs.Engine.ExceptionEvent += refused;
             var outcome = Jobs.Run("SOFT", "NOTICE");
-            followUp.Wait(System.TimeSpan.FromSeconds(5));
+            followUp.Wait(TimeSpan.FromSeconds(5));
             Jobs.Engine.ExceptionEvent -= refused;
             Assert.Equal(BusinessModuleExecuteResult.ERROR_STATUS, outcome.Result);
             Assert.Equal((int)SoftResponseStatusCode.TOKEN_EXPIRED, outcome[StringTable.Get(31514)]);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
@@ -144,7 +145,7 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
             string[] others = { OneKeyUpHelper.UploadImg(1, new FileItem("a.png", a), "图", "a.png", Other), OneKeyUpHelper.UploadImg(1, new FileItem("b.gif", b), "图", "b.gif", Other) };
             string desc = "<img src=\"" + own + "\"><img src=\"" + others[0] + "\"><img alt=\"b\" src=\"" + others[1] + "\" />";
             IWebProxy proxy = WebRequest.DefaultWebProxy;
-            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", 18080); // 图片主机由后端替身代答
+            WebRequest.DefaultWebProxy = new WebProxy(new Uri(ConfigurationManager.AppSettings["TAOBAO_API_URL"]).GetLeftPart(UriPartial.Authority)); // 图片主机由后端替身代答
             try { desc = OneKeyUpHelper.GetImagePath(desc, "2000001", Demo, "图"); }
             finally { WebRequest.DefaultWebProxy = proxy; }
             var urls = Regex.Matches(desc, "src=\"([^\"]*)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToList();

@@ -78,6 +78,7 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
             var unknown = Jobs.Run("TRADE", "TOP_TRADESOLDGET", new Dictionary<string, object> { { "SessionKey", "nosuch" }, { "IsPageInfo", false } });
             Assert.Equal(BusinessModuleExecuteResult.ERROR_STATUS, unknown.Result);
             Assert.Equal("27", unknown[BusinessModuleParameterConstants.STATUS_CODE]);
+            Assert.NotNull(Jobs.Run("TRADE", "TOP_TRADESOLDGET", new Dictionary<string, object> { { "SessionKey", Demo } }).Error);
             var missing = new DefaultTopClient(GlobalParameters.TAOBAO_API_URL, "YOUR_APP_KEY", "YOUR_APP_SECRET")
                 .Execute(new UserSellerGetRequest { Fields = "nick" }, null);
             Assert.Equal("26", missing.ErrCode);
@@ -182,6 +183,7 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
                 + "&top_session=" + Demo + "&top_sign=" + Uri.EscapeDataString(sign));
             Assert.True(MireVoWebUtils.ValidateFallbackUrl(url));
             Assert.Equal("demo_shop", MireVoWebUtils.DecodeTopParameters(url)["visitor_nick"]);
+            Assert.Equal("demo_shop", MireVoWebUtils.DecodeTopParameters(new Uri("http://127.0.0.1/cb?top_parameters=" + Uri.EscapeDataString(parameters)))["visitor_nick"]);
             Assert.False(MireVoWebUtils.ValidateFallbackUrl(new Uri(url.AbsoluteUri.Replace(Demo, Other))));
         }
     }

@@ -2,11 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using cn.fennonex.desktop.fenxiao.service.model.activecode;
 using cn.fennonex.desktop.fenxiao.service.model.shop;
 using cn.fennonex.desktop.fenxiao.service.model.trade;
+using cn.fennonex.desktop.fenxiao.service.protocol.parser;
 using cn.fennonex.desktop.fenxiao.service.protocol.request;
 using cn.fennonex.desktop.fenxiao.service.protocol.request.trade;
 using cn.fennonex.desktop.fenxiao.service.protocol.response;
+using cn.fennonex.desktop.fenxiao.service.protocol.response.trade;
 using cn.fennonex.desktop.fenxiao.service.protocol.status;
 using FennoNex.Material.ServiceDataContract.Order;
 using Xunit;
@@ -291,6 +294,7 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
             Assert.Equal("3", list[0].FennonexOrderStatus);
             Assert.Equal(Tee, list[0].Waresid);
             Assert.Equal(new[] { "", "" }, new[] { list[1].FennonexOrderid, list[1].Waresid });
+            Jobs.Ok("TRADE", "ITEMQUERYBYTID", new Dictionary<string, object> { { "outer_ids", Tee }, { "num_iids", "1" } });
         }
 
         [Fact]
@@ -299,6 +303,7 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
             As("demo");
             var all = Jobs.Ok("TRADE", "TRADETEMPLATEGET");
             Assert.Equal(new[] { "全国包邮", "偏远地区加收" }, ((ObservableCollection<TemplateItem>)all["templatelists"]).Select(t => t.TempName));
+            Assert.Equal(new[] { 0, 1 }, ((ObservableCollection<TemplateItem>)all["templatelists"]).Select(t => t.TempValuation));
             var count = Jobs.Ok("TRADE", "TRADETEMPLATEGET", new Dictionary<string, object> { { "onlyreadcount", "1" } });
             Assert.Equal(2, count["total_results"]);
             Assert.Empty((ObservableCollection<TemplateItem>)count["templatelists"]);
@@ -328,6 +333,17 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
         }
 
         [Fact]
+        public void PlainRepliesAndFieldMapsConvert()
+        {
+            Assert.Equal(TradeResponseStatusCode.SUCCESS, new MireVoXmlParser<TradeagreeResponse, TradeResponseStatusCode>().Parse("<tradeinfo><status>1</status></tradeinfo>").GetStatusCode());
+            Assert.Equal(2, TradeItem.ConvertQueryResponse(new Dictionary<string, object> { { "postway", 2 } }).PostWay);
+            Assert.Equal(new[] { "", "" }, new[] { new TradeItem().BuyerQQ, new TradeItem().BuyerWangWang });
+            Assert.Equal(ActiveCodeStatus.UNKNOWN, new ActiveCode().CodeStatus);
+            ShopItem ware = ShopItem.ConvertQueryResponse(new Dictionary<string, object> { { "outprice", "128" } });
+            Assert.Equal(new[] { 0d, 128d }, new[] { ware.InPrice, ware.OutPrice });
+        }
+
+        [Fact]
         public void MireVoRefundLife()
         {
             OrderInfo order = Order();
@@ -339,6 +355,7 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
             Assert.Equal(TradeResponseStatusCode.SUCCESS, Call(new TraderefundPublishLeaveMessageRequest { Orderid = order.OrderID, Type = 0, Explain = "请回复" }).GetStatusCode());
 
             As("supplier");
+            Assert.Equal(TradeResponseStatusCode.PAYPASS_ERROR, Call(new TradeagreeRequest { Orderid = order.OrderID, Paypass = "65432109876" }).GetStatusCode());
             Assert.Equal(TradeResponseStatusCode.SUCCESS, Call(new TradeagreeRequest { Orderid = order.OrderID, Paypass = "654321" }).GetStatusCode());
             As("demo");
             Assert.Equal(TradeResponseStatusCode.SUCCESS, Call(new TraderefundReturnCargoRequest { Orderid = order.OrderID, Paypass = "654321", Type = 2, CompanyCode = "EMS", OutId = "E1" }).GetStatusCode());

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading;
+using cn.fennonex.desktop.fenxiao.service.business;
+using cn.fennonex.desktop.fenxiao.service.business.module;
 using cn.fennonex.desktop.fenxiao.service.model.user;
 using cn.fennonex.desktop.fenxiao.service.protocol.request.user;
 using cn.fennonex.desktop.fenxiao.service.protocol.status;
@@ -174,8 +176,23 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
         {
             Jobs.LogOn("demo", "123456");
             var context = Jobs.Engine.CurrentContext;
-            var list = (List<VersionSwitchQuestionInfo>)Jobs.Ok("USER", "GETVERSIONSWITHQUESTIONLIST", With("Request", new FennoNex.Material.ServiceDataContract.User.GetVersionSwitchQuestionListRequest { UserName = "demo", Token = context.Token }))["VersionSwitchQuestionInfoList"];
+            var parameters = With("Request", new FennoNex.Material.ServiceDataContract.User.GetVersionSwitchQuestionListRequest { UserName = "demo", Token = context.Token });
+            var list = (List<VersionSwitchQuestionInfo>)Jobs.Ok("USER", "GETVERSIONSWITHQUESTIONLIST", parameters)["VersionSwitchQuestionInfoList"];
             Assert.Equal(new[] { "如何切换版本？", "切换后订单还在吗？" }, list.Select(q => q.Question));
+
+            // A single-instance module refuses every start while its first run is still going.
+            var module = Jobs.Engine["USER"]["GETVERSIONSWITHQUESTIONLIST"];
+            int refused = 0;
+            var done = new ManualResetEventSlim();
+            EventHandler<BusinessExceptionEventArgs> failed = (s, e) => Interlocked.Increment(ref refused);
+            EventHandler<BusinessModuleExecutedEventArgs> executed = (s, e) => done.Set();
+            module.ExceptionEvent += failed;
+            module.ExecutedEvent += executed;
+            for (int i = 0; i < 3; i++) Jobs.Engine.Execute("USER", "GETVERSIONSWITHQUESTIONLIST", parameters);
+            Assert.Equal(2, refused);
+            Assert.True(done.Wait(10000));
+            module.ExceptionEvent -= failed;
+            module.ExecutedEvent -= executed;
         }
 
         [Fact]

@@ -511,7 +511,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business
                                             if (_attr2 is MireVoRequestParameterAttribute)
                                             {
                                                 MireVoRequestParameterAttribute _paraminfor = _attr2 as MireVoRequestParameterAttribute;
-                                                if (!_settingparam.ContainsKey(_paraminfor.ApplyParam))
+                                                if (!_settingparam.ContainsKey(_paraminfor.ApplyParam.ToUpper()))
                                                 {
                                                     _settingparam.Add(_paraminfor.ApplyParam.ToUpper(), _paraminfor);
                                                 }
@@ -519,7 +519,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business
                                             }
                                         }
                                     }
-                                    if (!_RequestsInformation.ContainsKey(_requestinfor.FullName))
+                                    if (!_RequestsInformation.ContainsKey(_requestinfor.FullName.ToUpper()))
                                     {
                                         _RequestsInformation.Add(_requestinfor.FullName.ToUpper(), new KeyValuePair<MireVoRequestAttribute, Dictionary<string, MireVoRequestParameterAttribute>>(_attr as MireVoRequestAttribute, _settingparam));
                                     }

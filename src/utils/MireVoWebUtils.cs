@@ -106,8 +106,18 @@ namespace cn.fennonex.desktop.fenxiao.service.utils
             HttpWebRequest req = GetWebRequest(url, Constants.METHOD_GET);
             req.ContentType = "application/x-www-form-urlencoded;charset=utf-8";
             HttpWebResponse rsp = (HttpWebResponse)req.GetResponse();
-            // The response text is decoded with the charset the server declares.
-            Encoding encoding = Encoding.GetEncoding(rsp.CharacterSet);
+            // The response text is decoded with the charset the server declares. A charset that
+            // GetEncoding does not know closes the response before the exception leaves.
+            Encoding encoding;
+            try
+            {
+                encoding = Encoding.GetEncoding(rsp.CharacterSet);
+            }
+            catch
+            {
+                rsp.Close();
+                throw;
+            }
             return GetResponseAsString(rsp, encoding);
         }
 
@@ -121,9 +131,8 @@ namespace cn.fennonex.desktop.fenxiao.service.utils
         {
             //生成验签
             IDictionary<string, string> signParas = GetSignParas(parameters, key);
-            // signParas is the caller's own dictionary with "sign" added. If that dictionary
-            // already holds "sign", Dictionary.Add throws, so the same dictionary cannot be posted
-            // twice.
+            // signParas is a copy of the caller's dictionary with "sign" added, so the caller's
+            // dictionary can be posted again.
             HttpWebRequest req = GetWebRequest(url, Constants.METHOD_POST);
             req.ContentType = "application/x-www-form-urlencoded;charset=utf-8";
             // 把参数值转为UTF-8格式
@@ -133,13 +142,22 @@ namespace cn.fennonex.desktop.fenxiao.service.utils
             reqStream.Close();
 
             HttpWebResponse rsp = (HttpWebResponse)req.GetResponse();
-            // A reply with no charset stops here, before GetEncoding. The message shows the URL
-            // and the body, which by now includes sign.
-            if (string.IsNullOrEmpty(rsp.CharacterSet))
+            // A reply with no charset stops here, before GetEncoding, and the response is closed
+            // first. The message shows the URL and the body without sign.
+            Encoding encoding;
+            try
             {
-                throw new InvalidDataException(string.Format("rsp.CharacterSet为空。url={0},body={1}", url, BuildQuery(parameters)));
+                if (string.IsNullOrEmpty(rsp.CharacterSet))
+                {
+                    throw new InvalidDataException(string.Format("rsp.CharacterSet为空。url={0},body={1}", url, BuildQuery(parameters)));
+                }
+                encoding = Encoding.GetEncoding(rsp.CharacterSet);
             }
-            Encoding encoding = Encoding.GetEncoding(rsp.CharacterSet);
+            catch
+            {
+                rsp.Close();
+                throw;
+            }
             return GetResponseAsString(rsp, encoding);
         }
         #endregion
@@ -220,9 +238,10 @@ namespace cn.fennonex.desktop.fenxiao.service.utils
         public static Dictionary<string, string> GetQueryParametersFromUri(Uri uri)
         {
             Dictionary<string, string> parameters = new Dictionary<string, string>();
-            // Values are kept as they appear in the URI, without URL decoding.
-            Regex re = new Regex(@"([^=&]+)=([^&]*)");
-            MatchCollection mc = re.Matches(uri.AbsoluteUri);
+            // Only the query string is read, so the first key does not carry the address before
+            // '?'. Values are kept as they appear in the URI, without URL decoding.
+            Regex re = new Regex(@"([^?=&]+)=([^&]*)");
+            MatchCollection mc = re.Matches(uri.Query);
             foreach (Match m in mc)
             {
                 // If the same key appears twice, Dictionary.Add throws an ArgumentException.
@@ -303,8 +322,9 @@ namespace cn.fennonex.desktop.fenxiao.service.utils
             // GetMD5 returns uppercase, so it is lowered here. The sign is 32 lowercase hex
             // characters.
             string sign = GetMD5(sb.ToString(), "UTF-8").ToLower();
-            paras.Add("sign", sign);
-            return paras;
+            Dictionary<string, string> signParas = new Dictionary<string, string>(paras);
+            signParas.Add("sign", sign);
+            return signParas;
         }
 
         /// <summary>

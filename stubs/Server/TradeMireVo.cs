@@ -92,7 +92,7 @@ namespace StubServer
                 Status = (int)ShopResponseStatusCode.SUCCESS,
                 TotalResults = templates.Count,
                 TemplateList = new ObservableCollection<TemplateItem>(templates.Where(t => Field(form, "onlyreadcount") != "1")
-                    .Select(t => TradeFill(new TemplateItem(), new Dictionary<string, object> { { "temp_id", (string)t.Attribute("id") }, { "temp_name", (string)t.Attribute("name") } })))
+                    .Select(t => TradeFill(new TemplateItem(), new Dictionary<string, object> { { "temp_id", (string)t.Attribute("id") }, { "temp_name", (string)t.Attribute("name") }, { "temp_valuation", (int)t.Attribute("valuation") } })))
             });
         }
 
@@ -108,14 +108,14 @@ namespace StubServer
         }
 
         /// <summary>
-        /// 卖家同意退款（待处理的申请或已退货的退款）；paypass 为明文
+        /// 卖家同意退款（待处理的申请或已退货的退款）
         /// </summary>
         [MireVo("cn.fennonex.api.tradagree")]
         private string TradeAgreeMireVo(IDictionary<string, string> form)
         {
             return TradeReply(new TradeagreeResponse(), form, u =>
             {
-                TradePayPass(u, Store.PasswordOf(Field(form, "paypass") ?? ""));
+                TradePayPass(u, Field(form, "paypass"));
                 Store.DecideRefund(u, Field(form, "orderid"), Store.OrderOf(u, Field(form, "orderid")).RefundStatus == 5 ? 5 : 1, true, null);
             });
         }

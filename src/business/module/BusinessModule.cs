@@ -108,12 +108,12 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module
                 }
                 else
                 {
-                    // _ModuleRunning is set in OnExecute and cleared by OnExecuted or OnException.
-                    // While it is set, a new start is reported through OnException instead of
-                    // running.
+                    // _ModuleRunning is set here before the thread starts, and cleared by
+                    // OnExecuted or OnException. While it is set, a new start is reported through
+                    // the base OnException, which leaves the flag set, instead of running.
                     if (this._ModuleRunning)
                     {
-                        this.OnException(new ThreadStateException(string.Format("当前业务模块线程[{0},{1}]不允许重复执行，请等待当前执行完毕后再继续！", ModuleInfo.Name, ModuleInfo.Description)), "模块不允许重复执行", executor);
+                        base.OnException(new BusinessExceptionEventArgs(new ThreadStateException(string.Format("当前业务模块线程[{0},{1}]不允许重复执行，请等待当前执行完毕后再继续！", ModuleInfo.Name, ModuleInfo.Description)), "模块不允许重复执行", executor));
                     }
                     else
                     {
@@ -124,6 +124,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module
                         this._ModuleContext.CurrentContext = context;
                         this._ModuleContext.CurrentParameters = parameters;
                         this._ModuleContext.CurrentExecutor = executor;
+                        this._ModuleRunning = true;
 
                         /// <para>以当前上下文内容创建一个新线程</para>
                         this._ModuleThread = new Thread(new ParameterizedThreadStart(this.Execute));
@@ -232,14 +233,21 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module
         /// </summary>
         internal void AbortAndClean()
         {
-            // Each pooled thread is aborted in its own try, so one failure does not stop the rest
-            // from being aborted.
+            // The main thread and each pooled thread are aborted in their own try, so one failure
+            // does not stop the rest from being aborted.
             try
             {
                 //主线程清理（模块自己的线程在刷新引擎时不中止自身）
                 if (this._ModuleThread != Thread.CurrentThread)
                 {
-                    this._ModuleThread.Abort();
+                    try
+                    {
+                        this._ModuleThread.Abort();
+                    }
+                    catch (Exception)
+                    {
+
+                    }
                 }
 
                 //辅助线程池尝试清理
@@ -254,10 +262,11 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module
 
                     }
                 }
-                // The pool and the single-instance context are dropped so a later start begins
-                // from an empty state.
+                // The pool, the single-instance context and the running flag are dropped so a later
+                // start begins from an empty state.
                 this._ModuleThreadPool.Clear();
                 this._ModuleContext = default(BusinessModuleExecuteContext);
+                this._ModuleRunning = false;
             }
             catch (Exception)
             {

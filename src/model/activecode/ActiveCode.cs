@@ -72,8 +72,9 @@ namespace cn.fennonex.desktop.fenxiao.service.model.activecode
             {
                 ActiveCodeStatus type = ActiveCodeStatus.UNKNOWN;
 
-                // Surrounding whitespace is ignored, so " 1 " reads as USED.
-                switch (this.CodeStatusString.Trim())
+                // Surrounding whitespace is ignored, so " 1 " reads as USED. A missing status
+                // reads as UNKNOWN.
+                switch ((this.CodeStatusString ?? "").Trim())
                 {
                     case "0":
                         type = ActiveCodeStatus.FRESH;

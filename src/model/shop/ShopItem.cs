@@ -1086,13 +1086,11 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             // non-string value becomes null here rather than throwing.
             resultItem.Desc = responseFields.GetValueOrDefault("desc", string.Empty) as string;
             resultItem.Image = responseFields.GetValueOrDefault("image", string.Empty) as string;
-            // Unboxing needs the stored object to be exactly a boxed Double. A boxed Int32,
-            // Decimal or string throws InvalidCastException. The value then passes through
-            // InPrice's setter, so it is stored rounded by the "N" format.
-            resultItem.InPrice = (Double)responseFields.GetValueOrDefault("inprice", 0);
-            // Same unboxing rule as inprice: only a boxed Double is accepted, and it is stored
-            // through the "N" format.
-            resultItem.OutPrice = (Double)responseFields.GetValueOrDefault("outprice", 0);
+            // Convert.ToDouble takes any number or numeric text, and a missing key gives 0. The
+            // value then passes through InPrice's setter, so it is stored rounded by the "N" format.
+            resultItem.InPrice = Convert.ToDouble(responseFields.GetValueOrDefault("inprice", 0));
+            // Same rule as inprice, and it is stored through the "N" format.
+            resultItem.OutPrice = Convert.ToDouble(responseFields.GetValueOrDefault("outprice", 0));
             resultItem.PostFee = responseFields.GetValueOrDefault("post_fee", string.Empty) as string;
             resultItem.PostType = (Int32)responseFields.GetValueOrDefault("post_type", 0);
             // Replace removes every "省" in the text, not only a trailing one; "广东省" becomes "广东".

@@ -33,8 +33,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
         /// <summary>
         /// 模版计价方式（0件数1重量2体积）
         /// </summary>
-        [MireVoResponseField("temp_valuation", typeof (int))]
-        [XmlIgnore]
+        [MireVoResponseField("temp_valuation", typeof (string), SkipOutput = true)]
         public string TempValuationString { get; set; }
 
         /// <summary>

@@ -419,13 +419,12 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
 
                         foreach (var info in list)
                         {
-                            // TryParse always writes its out value, 0 on failure, so the −99
-                            // preset never survives. The filter drops entries whose SalePropID is
-                            // 0 or not an integer. It drops a TOPClassID only when it reads
-                            // exactly −99, and an unparsable TOPClassID passes as 0.
+                            // TryParse writes 0 on failure. The filter drops entries whose SalePropID
+                            // is 0 or not an integer, and entries whose TOPClassID is not an integer
+                            // or reads exactly −99.
                             result = result2 = -99;
                             int.TryParse(info.SalePropID, out result);
-                            int.TryParse(info.TOPClassID, out result2);
+                            if (!int.TryParse(info.TOPClassID, out result2)) result2 = -99;
                             if (result != 0 && result2 != -99)
                             {
                                 _ShopItemSalePropInstance.Add(new ShopItemSalePropModel(result, info.PropOneName, info.PropOneID, info.PropTwoName, info.PropTwoID, info.PropThreeName, info.PropThreeID, result2));
@@ -510,11 +509,11 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                         foreach (var info in list)
                         {
                             // Same parsing rule as the sale props: a zero or unparsable ValueID is
-                            // dropped, and PropNamePID is dropped only when it reads exactly −99.
+                            // dropped, and so is a PropNamePID that is not an integer or reads −99.
                             // The model receives the PropNamePID text, not result2.
                             result = result2 = -99;
                             int.TryParse(info.ValueID, out result);
-                            int.TryParse(info.PropNamePID, out result2);
+                            if (!int.TryParse(info.PropNamePID, out result2)) result2 = -99;
                             if (result != 0 && result2 != -99)
                             {
                                 _ShopItemSalePropValueInstance.Add(new ShopItemSalePropValueModel(result, info.ValueName, info.PropValueVID, info.PropNamePID, info.PropName));

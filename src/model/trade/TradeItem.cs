@@ -131,10 +131,9 @@ namespace cn.fennonex.desktop.fenxiao.service.model.trade
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                // Bcontact must not be null here, because Split on null throws, even though the
-                // field allows null. "ww|12345" gives "12345". A value with no '|' falls back to
-                // "".
-                return this.Bcontact.Split(new char[] { '|' }).GetValueOrDefault<string>(1, "");
+                // A null Bcontact, which the field allows, reads as "". "ww|12345" gives "12345".
+                // A value with no '|' falls back to "".
+                return (this.Bcontact ?? "").Split(new char[] { '|' }).GetValueOrDefault<string>(1, "");
             }
         }
 
@@ -175,8 +174,8 @@ namespace cn.fennonex.desktop.fenxiao.service.model.trade
             get
             {
                 // Takes the part before the first '|'. "ww|12345" gives "ww", and a value with no
-                // '|' gives the whole string.
-                return this.Bcontact.Split(new char[] { '|' }).GetValueOrDefault<string>(0, "");
+                // '|' gives the whole string, and a null Bcontact gives "".
+                return (this.Bcontact ?? "").Split(new char[] { '|' }).GetValueOrDefault<string>(0, "");
             }
         }
 
@@ -391,34 +390,16 @@ namespace cn.fennonex.desktop.fenxiao.service.model.trade
                 }
                 return num;
             }
-            // Only 1, 2 and 3 map to their own names. Any other value, including 0 and negatives,
-            // stores the fallback text, so the number itself is never kept.
+            // The number is stored as its decimal text, so the getter reads the same way back.
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                // The names stored here are what PostWayString holds and what gets written out.
-                switch (value)
-                {
-                    case 1:
-                        this.PostWayString = "快d";
-                        return;
-
-                    case 2:
-                        this.PostWayString = "EMS";
-                        return;
-
-                    case 3:
-                        this.PostWayString = "平邮";
-                        return;
-                }
-                this.PostWayString = "无运送方式";
+                this.PostWayString = value.ToString();
             }
         }
 
         /// <summary>
-        /// PostWay reads 0 whenever this text is not an integer string, and that includes the names
-        /// its setter writes. Code that needs the numeric way must take it before it is converted
-        /// to a name.
+        /// PostWay reads 0 whenever this text is not an integer string.
         /// </summary>
         [MireVoResponseField("postway", typeof(string), false, false, "", false, false, false, SkipOutput=true)]
         public string PostWayString

@@ -17,7 +17,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.parser
         /// <summary>
         /// 正则表达式串，用于提取响应Response类型根节点名称
         /// </summary>
-        private static Regex regex = new Regex(@"<(\w+)\s+", RegexOptions.Compiled);
+        private static Regex regex = new Regex(@"<(\w+)[\s/>]", RegexOptions.Compiled);
 
         /// <summary>
         /// 获取根节点名称
@@ -26,9 +26,8 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.parser
         /// <returns></returns>
         private string GetRootElement(string body)
         {
-            // Takes the first tag name that is followed by whitespace. An XML declaration is
-            // skipped because '?' is not a word character, and a tag with no attributes, like
-            // <orderinfo>, does not match.
+            // Takes the first tag name. An XML declaration is skipped because '?' is not a word
+            // character, and a tag with no attributes, like <orderinfo>, matches too.
             Match match = regex.Match(body);
             if (match.Success)
             {
@@ -56,7 +55,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.parser
             {
                 return null;
             }
-            // A body with no such tag throws here rather than returning null.
+            // A body with no tag at all throws here rather than returning null.
             string rootElementName = GetRootElement(body);
 
             Object obj = null;

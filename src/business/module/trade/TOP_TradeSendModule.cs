@@ -97,8 +97,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
             LogisticsAddressSearchRequest req1 = new LogisticsAddressSearchRequest();
             req1.Rdef = "true";
             LogisticsAddressSearchResponse rsp1 = client.Execute(req1, sessionKey);
-            // A null Addresses list is treated the same as an empty one.
-            if (rsp1.Addresses == null || rsp1.Addresses.Count == 0)
+            // A failed search adds nothing. A null Addresses list is treated the same as an empty one.
+            if (!rsp1.IsError && (rsp1.Addresses == null || rsp1.Addresses.Count == 0))
             {
                 LogisticsAddressAddRequest req2 = new LogisticsAddressAddRequest();
                 req2.ContactName = "示例网络科技有限公司";

@@ -102,8 +102,9 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
                     }
                     OnExecuted(executeContext, result, fields);
                 }
-                catch (Exception)
+                catch (Exception e)
                 {
+                    OnException(e, string.Format("模块执行异常 {0}.{1}：{2}", ModuleInfo.BlockType, ModuleInfo.Name, e.Message), executeContext);
                 }
             }
             catch (Exception)

@@ -25,13 +25,13 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.trade
         /// <summary>
         /// 交易id，交易id和第三方交易编号至少填一个;多个交易id用逗号分割(最多50个订单号)
         /// </summary>
-        [MireVoRequestParameter("tids", typeof(string), 1, 2000, IsMD5 = false)]
+        [MireVoRequestParameter("tids", typeof(string), 0, 2000, AllowNull = true, IsMD5 = false)]
         public string Tid { get; set; }
 
         /// <summary>
         /// 第三方交易编号，交易id和第三方交易编号至少填一个;多个用逗号分割
         /// </summary>
-        [MireVoRequestParameter("outer_ids", typeof(string), 0, 2000, IsMD5 = false)]
+        [MireVoRequestParameter("outer_ids", typeof(string), 0, 2000, AllowNull = true, IsMD5 = false)]
         public string Out_id { get; set; }
         /// <summary>
         /// 商品id

@@ -56,11 +56,9 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.trade
 		/// <summary>
 		/// 参数Paypass
 		/// </summary>
-		[MireVoRequestParameter(Name = "paypass", dbType = typeof(string), MinLength = 3, MaxLength = 10, Description = "支付密码", String = "{0}")]
+		[MireVoRequestParameter(Name = "paypass", dbType = typeof(string), MinLength = 6, MaxLength = 16, IsMD5 = true, Description = "支付密码", String = "{0}")]
 		public string Paypass
 		{
-			// Paypass takes 3 to 10 characters here with no IsMD5 flag, while the refuse request
-			// takes 6 to 16 with the flag.
 			get { return _Paypass; }
 			set { _Paypass = value; }
 		}

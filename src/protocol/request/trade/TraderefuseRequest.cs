@@ -26,8 +26,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.trade
 		private Nullable<Int32> _Type;
 		private string _Orderid;
 		/// <summary>
-		/// Paypass takes 6 to 16 characters and is flagged IsMD5. The agree request takes 3 to 10
-		/// and has no such flag.
+		/// Paypass takes 6 to 16 characters and is flagged IsMD5, as in the agree request.
 		/// </summary>
 		private string _Paypass;
 		/// <summary>

@@ -66,15 +66,15 @@ namespace StubServer
         {
             MemoryStream data = new MemoryStream();
             request.InputStream.CopyTo(data);
-            Encoding bytes = Encoding.GetEncoding("ISO-8859-1"); // 字节与字符一一对应
+            Encoding latin1 = Encoding.GetEncoding("ISO-8859-1"); // 字节与字符一一对应
             string boundary = "--" + request.ContentType.Substring(request.ContentType.IndexOf("boundary=") + 9);
-            foreach (string part in bytes.GetString(data.ToArray()).Split(new[] { boundary }, StringSplitOptions.None))
+            foreach (string part in latin1.GetString(data.ToArray()).Split(new[] { boundary }, StringSplitOptions.None))
             {
                 int head = part.IndexOf("\r\n\r\n");
                 Match name = Regex.Match(head < 0 ? "" : part.Substring(0, head), "name=\"([^\"]*)\"(; filename=)?");
                 if (name.Success)
                 {
-                    byte[] content = bytes.GetBytes(part.Substring(head + 4, part.Length - head - 6));
+                    byte[] content = latin1.GetBytes(part.Substring(head + 4, part.Length - head - 6));
                     bool file = name.Groups[2].Success;
                     form[(file ? "@" : "") + name.Groups[1].Value] = file ? Convert.ToBase64String(content) : Encoding.UTF8.GetString(content);
                 }

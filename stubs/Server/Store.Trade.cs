@@ -176,13 +176,13 @@ namespace StubServer
         /// <summary>
         /// 卖家处理处于 from 状态（1 申请，5 已退货）的退款：同意或拒绝
         /// </summary>
-        public OrderRefundInfo DecideRefund(User seller, string orderId, int from, bool agree, string text)
+        public OrderRefundInfo DecideRefund(User seller, string orderId, int from, bool agree, string reason)
         {
             OrderInfo order = OrderFor(seller, orderId, true, o => o.RefundStatus == from);
             OrderRefundInfo refund = Refunds[orderId];
             if (!agree)
             {
-                return RefundStep(order, seller, 3, string.IsNullOrEmpty(text) ? "拒绝退款" : text);
+                return RefundStep(order, seller, 3, string.IsNullOrEmpty(reason) ? "拒绝退款" : reason);
             }
             if (from == 1 && refund.RefundType == 2)
             {

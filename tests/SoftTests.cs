@@ -21,9 +21,9 @@ namespace cn.fennonex.desktop.fenxiao.service.Tests
     {
         readonly StubServer.Store store;
 
-        public SoftTests(ServerFixture f)
+        public SoftTests(ServerFixture fixture)
         {
-            store = f.Server.Store;
+            store = fixture.Server.Store;
         }
 
         /// <summary>Logs demo on with the given balance and no codes.</summary>

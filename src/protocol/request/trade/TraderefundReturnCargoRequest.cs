@@ -11,32 +11,32 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.trade
 	[MireVoRequest("cn.fennonex.api.traderefund", "单笔退款退货操作", "returncargo")]
 	public class TraderefundReturnCargoRequest : MireVoRequest<TraderefundResponse, TradeResponseStatusCode>
 	{
-		private string oc;
+		private string _UserId;
 
-		private string od;
+		private string _Token;
 
-		private string oe;
+		private string _Orderid;
 
-		private string of;
+		private string _Paypass;
 
-		private int? og;
+		private int? _Type;
 
-		private string oh;
+		private string _CompanyCode;
 
-		private string oi;
+		private string _OutId;
 
-		private string oj;
+		private string _Addr;
 
 		[MireVoRequestParameter("userid", typeof(string), 1, 7, "", "{0}", false, "", "", false, false, "")]
 		public string UserId
 		{
 			get
 			{
-				return oc;
+				return _UserId;
 			}
 			set
 			{
-				oc = value;
+				_UserId = value;
 			}
 		}
 
@@ -45,11 +45,11 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.trade
 		{
 			get
 			{
-				return od;
+				return _Token;
 			}
 			set
 			{
-				od = value;
+				_Token = value;
 			}
 		}
 
@@ -58,11 +58,11 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.trade
 		{
 			get
 			{
-				return oe;
+				return _Orderid;
 			}
 			set
 			{
-				oe = value;
+				_Orderid = value;
 			}
 		}
 
@@ -75,11 +75,11 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.trade
 		{
 			get
 			{
-				return of;
+				return _Paypass;
 			}
 			set
 			{
-				of = value;
+				_Paypass = value;
 			}
 		}
 
@@ -91,11 +91,11 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.trade
 		{
 			get
 			{
-				return og;
+				return _Type;
 			}
 			set
 			{
-				og = value;
+				_Type = value;
 			}
 		}
 
@@ -108,11 +108,11 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.trade
 		{
 			get
 			{
-				return oh;
+				return _CompanyCode;
 			}
 			set
 			{
-				oh = value;
+				_CompanyCode = value;
 			}
 		}
 
@@ -121,11 +121,11 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.trade
 		{
 			get
 			{
-				return oi;
+				return _OutId;
 			}
 			set
 			{
-				oi = value;
+				_OutId = value;
 			}
 		}
 
@@ -134,11 +134,11 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.trade
 		{
 			get
 			{
-				return oj;
+				return _Addr;
 			}
 			set
 			{
-				oj = value;
+				_Addr = value;
 			}
 		}
 	}

@@ -74,8 +74,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.parser
             {
                   return null;
             }
-            T result = (T)obj;
-            return result;
+            return (T)obj;
         }
     }
 }

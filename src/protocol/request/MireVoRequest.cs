@@ -81,9 +81,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request
             {
                 String responseText = utilities.DoPost(serviceUrl, Parameters, configUtils.GETKEY);
                 MireVoXmlParser<T, U> parser = new MireVoXmlParser<T, U>();
-                Object response = parser.Parse(responseText);
-
-                return response as T;
+                return parser.Parse(responseText);
             }
             catch (Exception ex)
             {

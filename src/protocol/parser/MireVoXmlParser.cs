@@ -58,7 +58,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.parser
             // A body with no tag at all throws here rather than returning null.
             string rootElementName = GetRootElement(body);
 
-            Object obj = null;
+            Object deserialized = null;
             try
             {
                 // The string is re-encoded as UTF-8 bytes so the serializer can read it from a
@@ -67,14 +67,14 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.parser
                 {
                     // Throws when the body's root does not fit T's XmlRoot, and that case returns
                     // null below.
-                    obj = serializer.Deserialize(stream);
+                    deserialized = serializer.Deserialize(stream);
                 }
             }
             catch(Exception)
             {
                   return null;
             }
-            return (T)obj;
+            return (T)deserialized;
         }
     }
 }

@@ -19,14 +19,14 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.shop
         /// </summary>
         public static string checkStr(string str, int len)
         {
-            int a = 0;
-            string str1 = "";
+            int byteCount = 0;
+            string truncated = "";
             for (int i = 0; i < str.Length; i++)
             {
-                if (Math.Abs((int)str.Substring(i, 1).ToCharArray()[0]) > 255) { a = a + 2; }
-                else { a++; }
-                if (a <= len) str1 = str1 + str.Substring(i, 1);
-                else return str1;
+                if (Math.Abs((int)str.Substring(i, 1).ToCharArray()[0]) > 255) { byteCount = byteCount + 2; }
+                else { byteCount++; }
+                if (byteCount <= len) truncated = truncated + str.Substring(i, 1);
+                else return truncated;
             }
             // Everything fit within the budget, so the original instance is returned rather than
             // the rebuilt copy.

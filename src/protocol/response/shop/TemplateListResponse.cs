@@ -43,12 +43,12 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.response.shop
         {
             get
             {
-                Int32 tmp;
-                if (!Int32.TryParse(TotalResultsString, out tmp))
+                Int32 result;
+                if (!Int32.TryParse(TotalResultsString, out result))
                 {
                     return 0;
                 }
-                return tmp;
+                return result;
             }
             set { TotalResultsString = value.ToString(); }
         }

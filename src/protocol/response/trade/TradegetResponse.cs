@@ -60,10 +60,10 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.response.trade
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                int num;
+                int postWay;
                 // A null, empty or non-numeric postway reads as 0, so 0 stands both for code 0 and
                 // for a value that could not be parsed. "2" gives 2.
-                return (!int.TryParse(this.PostWayString, out num) ? 0 : num);
+                return (!int.TryParse(this.PostWayString, out postWay) ? 0 : postWay);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
@@ -280,36 +280,36 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.response.trade
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string str = string.Empty;
+                string orderStatusText = string.Empty;
                 // Unknown codes, including 0 from a missing field, fall to the default branch and
                 // read the same as code 1.
                 switch (this.Order_status)
                 {
                     case 1:
-                        str = "未确认";
+                        orderStatusText = "未确认";
                         break;
 
                     case 2:
-                        str = "未付款";
+                        orderStatusText = "未付款";
                         break;
 
                     case 3:
-                        str = "已付款 未发货";
+                        orderStatusText = "已付款 未发货";
                         break;
 
                     case 4:
-                        str = "已发货";
+                        orderStatusText = "已发货";
                         break;
 
                     default:
-                        str = "未确认";
+                        orderStatusText = "未确认";
                         break;
                 }
                 // Refund text is added only when Rfstatus is exactly 1. Any other value adds
                 // nothing, so Order_status 3 with Rfstatus 1 gives "已付款 未发货，wait_refund 退款不退货
                 // 退款中".
-                string str2 = (this.Rfstatus == 1) ? "，wait_refund 退款不退货 退款中" : "";
-                return string.Format("{0}{1}", str, str2);
+                string refundText = (this.Rfstatus == 1) ? "，wait_refund 退款不退货 退款中" : "";
+                return string.Format("{0}{1}", orderStatusText, refundText);
             }
         }
 

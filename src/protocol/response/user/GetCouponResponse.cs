@@ -42,14 +42,14 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.response.user
         {
             get
             {
-                Int32 tmp;
+                Int32 result;
                 // A null, empty or non-numeric total reads as 0. For example, "5" gives 5 and
                 // "abc" gives 0.
-                if (!Int32.TryParse(TotalResultsString, out tmp))
+                if (!Int32.TryParse(TotalResultsString, out result))
                 {
                     return 0;
                 }
-                return tmp;
+                return result;
             }
             // Writes the number back as text, so TotalResultsString and TotalResults always agree.
             set { TotalResultsString = value.ToString(); }

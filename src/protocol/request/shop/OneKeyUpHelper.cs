@@ -65,8 +65,8 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.shop
                     if (useridInImgPath)
                     {
 
-                        var urlArry2 = imgUrl.Split('/');
-                        if (!urlArry2[imgUrl.Split('/').Length - 2].Equals(userid))//如果图片的url不是当前卖家
+                        var urlSegments = imgUrl.Split('/');
+                        if (!urlSegments[imgUrl.Split('/').Length - 2].Equals(userid))//如果图片的url不是当前卖家
                         {
                             //要下载并上传
                             FileItem f = GetFileItem(imgUrl);

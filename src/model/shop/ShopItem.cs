@@ -43,7 +43,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             }
         }
         
-        private string this_waresid;
+        private string _waresId;
 
         /// <summary>
         /// 本地商品ID
@@ -54,17 +54,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_waresid;
+                return _waresId;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_waresid = value;
+                _waresId = value;
             }
         }
         
-        private string gl_num_iid;
+        private string _numIid;
 
         /// <summary>
         /// 淘宝平台商品ID
@@ -75,17 +75,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return gl_num_iid;
+                return _numIid;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                gl_num_iid = value;
+                _numIid = value;
             }
         }
         
-        private string this_owner;
+        private string _owner;
 
         /// <summary>
         /// 商品卖家昵称
@@ -96,17 +96,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_owner;
+                return _owner;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_owner = value;
+                _owner = value;
             }
         }
         
-        private string gl_title;
+        private string _title;
 
         /// <summary>
         /// 商品名
@@ -117,13 +117,13 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return gl_title;
+                return _title;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                gl_title = value;
+                _title = value;
             }
         }
         
@@ -131,7 +131,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
         /// This string is the only storage for the cost price. InPrice reads and writes through it,
         /// so both properties always agree, and both map to the "inprice" field.
         /// </summary>
-        private string this_inprice;
+        private string _inPriceString;
 
         /// <summary>
         /// 成本价字符
@@ -142,13 +142,13 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_inprice;
+                return _inPriceString;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_inprice = value;
+                _inPriceString = value;
             }
         }
         
@@ -189,7 +189,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
         /// This string is the only storage for the sale price. OutPrice reads and writes through
         /// it, and both map to the "outprice" field.
         /// </summary>
-        private string this_outprice;
+        private string _outPriceString;
 
         /// <summary>
         /// 销售价字符串
@@ -200,13 +200,13 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_outprice;
+                return _outPriceString;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_outprice = value;
+                _outPriceString = value;
             }
         }
         
@@ -244,7 +244,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
         /// This string is the only storage for Num. Writing Num replaces it with the integer's
         /// text, and both map to the "num" field.
         /// </summary>
-        private string gl_numString;
+        private string _numString;
 
         /// <summary>
         /// 总库存字符串
@@ -255,13 +255,13 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return gl_numString;
+                return _numString;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                gl_numString = value;
+                _numString = value;
             }
         }
         
@@ -296,7 +296,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
         /// This string is the only storage for Volume. Writing Volume replaces it with the
         /// integer's text.
         /// </summary>
-        private string this_volume;
+        private string _volumeString;
 
         /// <summary>
         /// 交易总量字符串
@@ -307,13 +307,13 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_volume;
+                return _volumeString;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_volume = value;
+                _volumeString = value;
             }
         }
 
@@ -344,7 +344,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             }
         }
         
-        private string this_desc;
+        private string _desc;
 
         /// <summary>
         /// 描述
@@ -355,17 +355,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_desc;
+                return _desc;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_desc = value;
+                _desc = value;
             }
         }
         
-        private string this_image;
+        private string _image;
         
         /// <summary>
         /// 图片
@@ -376,17 +376,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_image;
+                return _image;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_image = value;
+                _image = value;
             }
         }
         
-        private string this_province;
+        private string _province;
 
         /// <summary>
         /// 省份
@@ -397,17 +397,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_province;
+                return _province;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_province = value;
+                _province = value;
             }
         }
         
-        private string this_city;
+        private string _city;
 
         /// <summary>
         /// 城市
@@ -418,17 +418,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_city;
+                return _city;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_city = value;
+                _city = value;
             }
         }
         
-        private string this_contact;
+        private string _contact;
 
         /// <summary>
         /// 联系方式
@@ -439,13 +439,13 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_contact;
+                return _contact;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_contact = value;
+                _contact = value;
             }
         }
         
@@ -453,7 +453,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
         /// This string is the only storage for Level. An unreadable value surfaces as -1 through
         /// Level.
         /// </summary>
-        private string gl_levelString;
+        private string _levelString;
 
         /// <summary>
         /// 级别字符串
@@ -464,13 +464,13 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return gl_levelString;
+                return _levelString;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                gl_levelString = value;
+                _levelString = value;
             }
         }
         
@@ -504,7 +504,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             }
         }
         
-        private int this_levelone;
+        private int _levelOne;
 
         /// <summary>
         /// 店铺
@@ -515,17 +515,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_levelone;
+                return _levelOne;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_levelone = value;
+                _levelOne = value;
             }
         }
         
-        private int this_leveltwo;
+        private int _levelTwo;
 
         /// <summary>
         /// 分类一
@@ -536,17 +536,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_leveltwo;
+                return _levelTwo;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_leveltwo = value;
+                _levelTwo = value;
             }
         }
         
-        private int this_levelthree;
+        private int _levelThree;
 
         /// <summary>
         /// 分类二
@@ -557,17 +557,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_levelthree;
+                return _levelThree;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_levelthree = value;
+                _levelThree = value;
             }
         }
         
-        private int this_posttype;
+        private int _postType;
 
         /// <summary>
         /// 邮费类型
@@ -578,17 +578,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_posttype;
+                return _postType;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_posttype = value;
+                _postType = value;
             }
         }
         
-        private string this_postfee;
+        private string _postFee;
 
         /// <summary>
         /// 邮费
@@ -599,17 +599,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_postfee;
+                return _postFee;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_postfee = value;
+                _postFee = value;
             }
         }
         
-        private string this_props;
+        private string _props;
 
         /// <summary>
         /// 商品属性
@@ -620,17 +620,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_props;
+                return _props;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_props = value;
+                _props = value;
             }
         }
         
-        private string this_input_pids;
+        private string _inputPids;
 
         /// <summary>
         /// 输入项
@@ -641,17 +641,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_input_pids;
+                return _inputPids;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_input_pids = value;
+                _inputPids = value;
             }
         }
         
-        private string this_input_str;
+        private string _inputStr;
 
         /// <summary>
         /// 输入内容
@@ -662,17 +662,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_input_str;
+                return _inputStr;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_input_str = value;
+                _inputStr = value;
             }
         }
         
-        private string this_propnames;
+        private string _propNames;
 
         /// <summary>
         /// 属性名
@@ -683,17 +683,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_propnames;
+                return _propNames;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_propnames = value;
+                _propNames = value;
             }
         }
         
-        private string gl_property_alias;
+        private string _propertyAlias;
 
         /// <summary>
         /// 参数名
@@ -704,17 +704,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return gl_property_alias;
+                return _propertyAlias;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                gl_property_alias = value;
+                _propertyAlias = value;
             }
         }
         
-        private string this_tbcid;
+        private string _tbCid;
 
         /// <summary>
         /// 淘宝分类ID
@@ -725,17 +725,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_tbcid;
+                return _tbCid;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_tbcid = value;
+                _tbCid = value;
             }
         }
         
-        private string this_outer_id;
+        private string _outerId;
 
         /// <summary>
         /// 外部编码
@@ -746,17 +746,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_outer_id;
+                return _outerId;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_outer_id = value;
+                _outerId = value;
             }
         }
         
-        private string this_skuprops;
+        private string _skuProps;
 
         /// <summary>
         /// 商品sku属性信息
@@ -767,17 +767,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_skuprops;
+                return _skuProps;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_skuprops = value;
+                _skuProps = value;
             }
         }
         
-        private string this_skupropnames;
+        private string _skuPropNames;
 
         /// <summary>
         /// 商品sku属性信息
@@ -788,20 +788,20 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_skupropnames;
+                return _skuPropNames;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_skupropnames = value;
+                _skuPropNames = value;
             }
         }
         
         /// <summary>
         /// This string is the only storage for Shelves. Shelves writes only "true" or "false" here.
         /// </summary>
-        private string this_shelvesString;
+        private string _shelvesString;
 
         /// <summary>
         /// 上架字符串
@@ -812,13 +812,13 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_shelvesString;
+                return _shelvesString;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_shelvesString = value;
+                _shelvesString = value;
             }
         }
         
@@ -856,7 +856,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
         /// This string is the only storage for Examine. Writing Examine replaces it with the
         /// integer's text.
         /// </summary>
-        private string this_examine;
+        private string _examineString;
 
         /// <summary>
         /// 审核状态字符
@@ -867,13 +867,13 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_examine;
+                return _examineString;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_examine = value;
+                _examineString = value;
             }
         }
         
@@ -979,7 +979,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             }
         }
         
-        private ObservableCollection<SkuItem> this_skulist;
+        private ObservableCollection<SkuItem> _skuList;
 
         /// <summary>
         /// sku产品列表
@@ -991,17 +991,17 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_skulist;
+                return _skuList;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_skulist = value;
+                _skuList = value;
             }
         }
         
-        private ObservableCollection<TemplateItem> this_templatelist;
+        private ObservableCollection<TemplateItem> _templateList;
 
         /// <summary>
         /// 模板产品列表
@@ -1013,13 +1013,13 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this_templatelist;
+                return _templateList;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this_templatelist = value;
+                _templateList = value;
             }
         }
         

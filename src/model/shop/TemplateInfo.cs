@@ -11,28 +11,28 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
 	[XmlRoot(ElementName = "templateinfolist")]
 	public class TemplateInfo : IMireVoResponseListFieldItem
 	{
-		private string ok;
+		private string serviceType;
 
-		private string ol;
+		private string destination;
 
-		private double om;
+		private double startFee;
 
-		private string oo;
+		private string startStandardString;
 
-		private double op;
+		private double addFee;
 
-		private string oq;
+		private string addStandardString;
 
 		[MireVoResponseField("service_type", typeof(string), false, false, "", false, false, false)]
 		public string Service_type
 		{
 			get
 			{
-				return ok;
+				return serviceType;
 			}
 			set
 			{
-				ok = value;
+				serviceType = value;
 			}
 		}
 
@@ -41,11 +41,11 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
 		{
 			get
 			{
-				return ol;
+				return destination;
 			}
 			set
 			{
-				ol = value;
+				destination = value;
 			}
 		}
 
@@ -54,11 +54,11 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
 		{
 			get
 			{
-				return om;
+				return startFee;
 			}
 			set
 			{
-				om = value;
+				startFee = value;
 			}
 		}
 
@@ -71,11 +71,11 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
 		{
 			get
 			{
-				return oo;
+				return startStandardString;
 			}
 			set
 			{
-				oo = value;
+				startStandardString = value;
 			}
 		}
 
@@ -108,11 +108,11 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
 		{
 			get
 			{
-				return op;
+				return addFee;
 			}
 			set
 			{
-				op = value;
+				addFee = value;
 			}
 		}
 
@@ -121,11 +121,11 @@ namespace cn.fennonex.desktop.fenxiao.service.model.shop
 		{
 			get
 			{
-				return oq;
+				return addStandardString;
 			}
 			set
 			{
-				oq = value;
+				addStandardString = value;
 			}
 		}
 

@@ -378,7 +378,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                     strXmlOne = strXmlOne.Substring(strXmlOne.IndexOf("<outlookthreeAttribute>"), strXmlOne.LastIndexOf("</outlookthreeAttribute>") + "</outlookthreeAttribute>".Length - strXmlOne.IndexOf("<outlookthreeAttribute>"));
                     strXmlTwo = strXmlTwo.Substring(strXmlTwo.IndexOf("<outlookoneAttribute>"), strXmlTwo.LastIndexOf("</outlookoneAttribute>") + "</outlookoneAttribute>".Length - strXmlTwo.IndexOf("<outlookoneAttribute>"));
                     strXmlThree = strXmlThree.Substring(strXmlThree.IndexOf("<outlooktwoAttribute>"), strXmlThree.LastIndexOf("</outlooktwoAttribute>") + "</outlooktwoAttribute>".Length - strXmlThree.IndexOf("<outlooktwoAttribute>"));
-                    int result, result2;
+                    int salePropId, topClassId;
                     using (XmlReader xmlReaderOne = XmlReader.Create(new StringReader(strXmlOne)))
                     using (XmlReader xmlReaderTwo = XmlReader.Create(new StringReader(strXmlTwo)))
                     using (XmlReader xmlReaderThree = XmlReader.Create(new StringReader(strXmlThree)))
@@ -422,12 +422,12 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                             // TryParse writes 0 on failure. The filter drops entries whose SalePropID
                             // is 0 or not an integer, and entries whose TOPClassID is not an integer
                             // or reads exactly −99.
-                            result = result2 = -99;
-                            int.TryParse(info.SalePropID, out result);
-                            if (!int.TryParse(info.TOPClassID, out result2)) result2 = -99;
-                            if (result != 0 && result2 != -99)
+                            salePropId = topClassId = -99;
+                            int.TryParse(info.SalePropID, out salePropId);
+                            if (!int.TryParse(info.TOPClassID, out topClassId)) topClassId = -99;
+                            if (salePropId != 0 && topClassId != -99)
                             {
-                                _ShopItemSalePropInstance.Add(new ShopItemSalePropModel(result, info.PropOneName, info.PropOneID, info.PropTwoName, info.PropTwoID, info.PropThreeName, info.PropThreeID, result2));
+                                _ShopItemSalePropInstance.Add(new ShopItemSalePropModel(salePropId, info.PropOneName, info.PropOneID, info.PropTwoName, info.PropTwoID, info.PropThreeName, info.PropThreeID, topClassId));
                             }
                         }
                     }
@@ -474,7 +474,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                     strXmlOne = strXmlOne.Substring(strXmlOne.IndexOf("<outlookthreeProperty>"), strXmlOne.LastIndexOf("</outlookthreeProperty>") + "</outlookthreeProperty>".Length - strXmlOne.IndexOf("<outlookthreeProperty>"));
                     strXmlTwo = strXmlTwo.Substring(strXmlTwo.IndexOf("<outlookoneProperty>"), strXmlTwo.LastIndexOf("</outlookoneProperty>") + "</outlookoneProperty>".Length - strXmlTwo.IndexOf("<outlookoneProperty>"));
                     strXmlThree = strXmlThree.Substring(strXmlThree.IndexOf("<outlooktwoProperty>"), strXmlThree.LastIndexOf("</outlooktwoProperty>") + "</outlooktwoProperty>".Length - strXmlThree.IndexOf("<outlooktwoProperty>"));
-                    int result, result2;
+                    int valueId, propNamePid;
                     using (XmlReader xmlReaderOne = XmlReader.Create(new StringReader(strXmlOne)))
                     using (XmlReader xmlReaderTwo = XmlReader.Create(new StringReader(strXmlTwo)))
                     using (XmlReader xmlReaderThree = XmlReader.Create(new StringReader(strXmlThree)))
@@ -510,13 +510,13 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                         {
                             // Same parsing rule as the sale props: a zero or unparsable ValueID is
                             // dropped, and so is a PropNamePID that is not an integer or reads −99.
-                            // The model receives the PropNamePID text, not result2.
-                            result = result2 = -99;
-                            int.TryParse(info.ValueID, out result);
-                            if (!int.TryParse(info.PropNamePID, out result2)) result2 = -99;
-                            if (result != 0 && result2 != -99)
+                            // The model receives the PropNamePID text, not the parsed propNamePid.
+                            valueId = propNamePid = -99;
+                            int.TryParse(info.ValueID, out valueId);
+                            if (!int.TryParse(info.PropNamePID, out propNamePid)) propNamePid = -99;
+                            if (valueId != 0 && propNamePid != -99)
                             {
-                                _ShopItemSalePropValueInstance.Add(new ShopItemSalePropValueModel(result, info.ValueName, info.PropValueVID, info.PropNamePID, info.PropName));
+                                _ShopItemSalePropValueInstance.Add(new ShopItemSalePropValueModel(valueId, info.ValueName, info.PropValueVID, info.PropNamePID, info.PropName));
                             }
                         }
                     }

@@ -351,10 +351,9 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                     var pathOne = manifestNames.First(n => n.ToLower().IndexOf("outlookoneattributedataxml") > -1);
                     var pathTwo = manifestNames.First(n => n.ToLower().IndexOf("outlooktwoattributedataxml") > -1);
                     // Names cross over here. The "three" resource is read into strXmlOne, parsed
-                    // as xRootThree, and its props are called xeProvinces. The "one" resource ends
-                    // up as xRootOne and xeCitys, and the "two" resource as xRootTwo and
-                    // xeDistricts. The province, city and district names carry no geographic
-                    // meaning in this getter.
+                    // as xRootThree, and its props are called xePropThrees. The "one" resource ends
+                    // up as xRootOne and xePropOnes, and the "two" resource as xRootTwo and
+                    // xePropTwos.
                     Stream manifestResourceStreamOne = typeof(StaticFieldsFactory).Assembly.GetManifestResourceStream(path);
                     Stream manifestResourceStreamTwo = typeof(StaticFieldsFactory).Assembly.GetManifestResourceStream(pathOne);
                     Stream manifestResourceStreamThree = typeof(StaticFieldsFactory).Assembly.GetManifestResourceStream(pathTwo);
@@ -386,9 +385,9 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                         XElement xRootThree = XElement.Load(xmlReaderOne);
                         XElement xRootOne = XElement.Load(xmlReaderTwo);
                         XElement xRootTwo = XElement.Load(xmlReaderThree);
-                        IEnumerable<XElement> xeProvinces = xRootThree.Element("propthree").Elements("prop");
-                        IEnumerable<XElement> xeCitys = xRootOne.Element("propone").Elements("prop");
-                        IEnumerable<XElement> xeDistricts = xRootTwo.Element("proptwo").Elements("prop");
+                        IEnumerable<XElement> xePropThrees = xRootThree.Element("propthree").Elements("prop");
+                        IEnumerable<XElement> xePropOnes = xRootOne.Element("propone").Elements("prop");
+                        IEnumerable<XElement> xePropTwos = xRootTwo.Element("proptwo").Elements("prop");
                         // The join walks each level-two prop in file order. The first join
                         // collects level-one props whose "pid" equals its "pidvalue", and the
                         // second collects level-three props whose "pid" equals that same
@@ -397,12 +396,12 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                         // are ignored. A level-two prop with no match on either side makes First
                         // throw InvalidOperationException during the loop, which ends the whole
                         // load.
-                        var list = xeDistricts.GroupJoin(
-                        xeCitys,
+                        var list = xePropTwos.GroupJoin(
+                        xePropOnes,
                         r => r.Element("pidvalue").Value,
                         c => c.Element("pid").Value,
                         (r, rc) => new { r, rc }).GroupJoin(
-                        xeProvinces, s => s.r.Element("pidvalue").Value,
+                        xePropThrees, s => s.r.Element("pidvalue").Value,
                         name => name.Element("pid").Value,
                         (c, rs) => new
                         {
@@ -452,7 +451,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                     var pathOne = manifestNames.First(n => n.ToLower().IndexOf("outlookpropertyonedataxml") > -1);
                     var pathTwo = manifestNames.First(n => n.ToLower().IndexOf("outlookpropertytwodataxml") > -1);
                     // The same crossover of names as in the sale props applies: the "three"
-                    // resource becomes strXmlOne, xRootThree and xeProvinces.
+                    // resource becomes strXmlOne, xRootThree and xePropThrees.
                     Stream manifestResourceStreamOne = typeof(StaticFieldsFactory).Assembly.GetManifestResourceStream(path);
                     Stream manifestResourceStreamTwo = typeof(StaticFieldsFactory).Assembly.GetManifestResourceStream(pathOne);
                     Stream manifestResourceStreamThree = typeof(StaticFieldsFactory).Assembly.GetManifestResourceStream(pathTwo);
@@ -482,20 +481,20 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                         XElement xRootThree = XElement.Load(xmlReaderOne);
                         XElement xRootOne = XElement.Load(xmlReaderTwo);
                         XElement xRootTwo = XElement.Load(xmlReaderThree);
-                        IEnumerable<XElement> xeProvinces = xRootThree.Element("propthree").Elements("prop");
-                        IEnumerable<XElement> xeCitys = xRootOne.Element("propone").Elements("prop");
-                        IEnumerable<XElement> xeDistricts = xRootTwo.Element("proptwo").Elements("prop");
+                        IEnumerable<XElement> xePropThrees = xRootThree.Element("propthree").Elements("prop");
+                        IEnumerable<XElement> xePropOnes = xRootOne.Element("propone").Elements("prop");
+                        IEnumerable<XElement> xePropTwos = xRootTwo.Element("proptwo").Elements("prop");
 
                         // Same pattern as the sale props, with different keys. Level-one props
                         // match on "vid", and level-three props match on their own "pidvalue".
                         // PropNamePID is read from the level-three "equalprice" element, and that
                         // value is parsed and filtered below.
-                        var list = xeDistricts.GroupJoin(
-                        xeCitys,
+                        var list = xePropTwos.GroupJoin(
+                        xePropOnes,
                         r => r.Element("pidvalue").Value,
                         c => c.Element("vid").Value,
                         (r, rc) => new { r, rc }).GroupJoin(
-                        xeProvinces, s => s.r.Element("pidvalue").Value,
+                        xePropThrees, s => s.r.Element("pidvalue").Value,
                         value => value.Element("pidvalue").Value,
                         (c, rs) => new
                         {

@@ -556,11 +556,11 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                         IEnumerable<XElement> xeCitys = xRoot.Element("citys").Elements("city");
                         foreach (var province in xeProvinces)
                         {
-                            var pro = _TemplateAreaSelectedInstance.Provinces.AddProvincesRow(province.Element("provinceid").Value, province.Element("provincename").Value, province.Element("zip").Value);
-                            var distric = xeCitys.Where(c => c.Element("parentprovinceid").Value == province.Element("provinceid").Value);
-                            foreach (var item in distric)
+                            var provinceRow = _TemplateAreaSelectedInstance.Provinces.AddProvincesRow(province.Element("provinceid").Value, province.Element("provincename").Value, province.Element("zip").Value);
+                            var citys = xeCitys.Where(c => c.Element("parentprovinceid").Value == province.Element("provinceid").Value);
+                            foreach (var city in citys)
                             {
-                                _TemplateAreaSelectedInstance.Cities.AddCitiesRow(item.Element("cityid").Value, item.Element("cityname").Value, item.Element("zip").Value, pro);
+                                _TemplateAreaSelectedInstance.Cities.AddCitiesRow(city.Element("cityid").Value, city.Element("cityname").Value, city.Element("zip").Value, provinceRow);
                             }
                         }
                     }

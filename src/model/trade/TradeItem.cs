@@ -383,12 +383,12 @@ namespace cn.fennonex.desktop.fenxiao.service.model.trade
             {
                 // int.TryParse fails on null, empty or non-numeric text, and each of those gives 0
                 // here.
-                int num;
-                if (!int.TryParse(this.PostWayString, out num))
+                int postWay;
+                if (!int.TryParse(this.PostWayString, out postWay))
                 {
                     return 0;
                 }
-                return num;
+                return postWay;
             }
             // The number is stored as its decimal text, so the getter reads the same way back.
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -568,34 +568,34 @@ namespace cn.fennonex.desktop.fenxiao.service.model.trade
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string str = string.Empty;
+                string statusText = string.Empty;
                 // Only 1 to 4 have their own text. Every other value, including 0 and negatives,
                 // shows the last text.
                 switch (this.Order_status)
                 {
                     case 1:
-                        str = "待付款";
+                        statusText = "待付款";
                         break;
 
                     case 2:
-                        str = "已付款";
+                        statusText = "已付款";
                         break;
 
                     case 3:
-                        str = "已发货";
+                        statusText = "已发货";
                         break;
 
                     case 4:
-                        str = "已签收";
+                        statusText = "已签收";
                         break;
 
                     default:
-                        str = "已完成";
+                        statusText = "已完成";
                         break;
                 }
                 // Any nonzero Rfstatus appends the marker, whatever the order status is.
-                string str2 = (this.Rfstatus == 0) ? string.Empty : "[维权]";
-                return string.Format("{0}{1}", str, str2);
+                string refundMark = (this.Rfstatus == 0) ? string.Empty : "[维权]";
+                return string.Format("{0}{1}", statusText, refundMark);
             }
         }
 

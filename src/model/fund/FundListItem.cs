@@ -63,14 +63,14 @@ namespace cn.fennonex.desktop.fenxiao.service.model.fund
                     // members can match.
                     if (fi.GetValue(FundType).Equals(FundType))
                     {
-                        Object[] objs = Attribute.GetCustomAttributes(fi);
-                        foreach (Object obj in objs)
+                        Object[] attributes = Attribute.GetCustomAttributes(fi);
+                        foreach (Object attribute in attributes)
                         {
-                            if (obj is FundListTypeAttribute)
+                            if (attribute is FundListTypeAttribute)
                             {
                                 // Only the first FundListTypeAttribute on the first matching field
                                 // is returned.
-                                return obj as FundListTypeAttribute;
+                                return attribute as FundListTypeAttribute;
                             }
                         }
                     }
@@ -111,14 +111,14 @@ namespace cn.fennonex.desktop.fenxiao.service.model.fund
         {
             get
             {
-                DateTime m;
+                DateTime addTime;
                 // Parsing uses the current culture. A null, empty or unreadable value gives
                 // DateTime.MinValue instead of throwing.
-                if (!DateTime.TryParse(AddTimeString, out m))
+                if (!DateTime.TryParse(AddTimeString, out addTime))
                 {
                     return DateTime.MinValue;
                 }
-                return m;
+                return addTime;
             }
 
             set

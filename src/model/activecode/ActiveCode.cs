@@ -70,21 +70,21 @@ namespace cn.fennonex.desktop.fenxiao.service.model.activecode
         {
             get
             {
-                ActiveCodeStatus type = ActiveCodeStatus.UNKNOWN;
+                ActiveCodeStatus status = ActiveCodeStatus.UNKNOWN;
 
                 // Surrounding whitespace is ignored, so " 1 " reads as USED. A missing status
                 // reads as UNKNOWN.
                 switch ((this.CodeStatusString ?? "").Trim())
                 {
                     case "0":
-                        type = ActiveCodeStatus.FRESH;
+                        status = ActiveCodeStatus.FRESH;
                         break;
                     case "1":
-                        type = ActiveCodeStatus.USED;
+                        status = ActiveCodeStatus.USED;
                         break;
                 }
 
-                return type;
+                return status;
             }
             // This round-trips only if FRESH and USED have the numeric values 0 and 1.
             set { this.CodeStatusString = ((int)value).ToString(); }
@@ -132,11 +132,11 @@ namespace cn.fennonex.desktop.fenxiao.service.model.activecode
 
                 FieldInfo[] members = type.GetFields();
 
-                foreach (FieldInfo property in members)
+                foreach (FieldInfo field in members)
                 {
-                    if (property.GetValue(this.CodeType).Equals(this.CodeType))
+                    if (field.GetValue(this.CodeType).Equals(this.CodeType))
                     {
-                        object[] atts = Attribute.GetCustomAttributes(property);
+                        object[] atts = Attribute.GetCustomAttributes(field);
 
                         foreach (object att in atts)
                         {
@@ -166,11 +166,11 @@ namespace cn.fennonex.desktop.fenxiao.service.model.activecode
 
                 FieldInfo[] members = type.GetFields();
 
-                foreach (FieldInfo property in members)
+                foreach (FieldInfo field in members)
                 {
-                    if (property.GetValue(this.CodeStatus).Equals(this.CodeStatus))
+                    if (field.GetValue(this.CodeStatus).Equals(this.CodeStatus))
                     {
-                        object[] atts = Attribute.GetCustomAttributes(property);
+                        object[] atts = Attribute.GetCustomAttributes(field);
 
                         foreach (object att in atts)
                         {

@@ -176,7 +176,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.trade
         /// <returns></returns>
         public new static TraderfItem ConvertQueryResponse(IDictionary<string, Object> responseFields )
         {
-            TraderfItem item = new TraderfItem
+            return new TraderfItem
             {
                 Type = (int)responseFields.GetValueOrDefault("type", 0),
                 Seller = responseFields.GetValueOrDefault("seller", string.Empty) as string,
@@ -191,7 +191,6 @@ namespace cn.fennonex.desktop.fenxiao.service.model.trade
                 Addr = responseFields.GetValueOrDefault("addr", string.Empty) as string,
                 AddTime = (DateTime)responseFields.GetValueOrDefault("addtime", DateTime.MinValue)
             };
-            return item;
         }
     }
 }

@@ -51,8 +51,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
 					// throw. Both cases reach OnException. UserName and Token always come from the
 					// current context, replacing any the caller set.
 					DisAgreeRefundRequest disAgreeRefundRequest = businessModuleExecuteContext.CurrentParameters[StringTable.Get(30760)] as DisAgreeRefundRequest;
-					((FennoNex.Material.ServiceDataContract.UserSecurityRequest)disAgreeRefundRequest).UserName = businessModuleExecuteContext.CurrentContext.UserName;
-					((FennoNex.Material.ServiceDataContract.UserSecurityRequest)disAgreeRefundRequest).Token = businessModuleExecuteContext.CurrentContext.Token;
+					disAgreeRefundRequest.UserName = businessModuleExecuteContext.CurrentContext.UserName;
+					disAgreeRefundRequest.Token = businessModuleExecuteContext.CurrentContext.Token;
 					// A reply that is not a DisAgreeRefundResponse is passed on as null.
 					DisAgreeRefundResponse response = WSAgent.Invoke<DisAgreeRefundRequest>(FennoNex.Material.ServiceDataContract.RequestType.DisAgreeRefund.Name, disAgreeRefundRequest) as DisAgreeRefundResponse;
 					dictionary.Add(StringTable.Get(30778), response);

@@ -50,8 +50,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
 					// fails on the credential assignment; both end in OnException. UserName and
 					// Token are always overwritten from the current context.
 					SendMessageRequest sendMessageRequest = businessModuleExecuteContext.CurrentParameters[StringTable.Get(30598)] as SendMessageRequest;
-					((FennoNex.Material.ServiceDataContract.UserSecurityRequest)sendMessageRequest).UserName = businessModuleExecuteContext.CurrentContext.UserName;
-					((FennoNex.Material.ServiceDataContract.UserSecurityRequest)sendMessageRequest).Token = businessModuleExecuteContext.CurrentContext.Token;
+					sendMessageRequest.UserName = businessModuleExecuteContext.CurrentContext.UserName;
+					sendMessageRequest.Token = businessModuleExecuteContext.CurrentContext.Token;
 					// A reply of another type is stored as null.
 					SendMessageResponse response = WSAgent.Invoke<SendMessageRequest>(FennoNex.Material.ServiceDataContract.RequestType.SendMessage.Name, sendMessageRequest) as SendMessageResponse;
 					dictionary.Add(StringTable.Get(30616), response);

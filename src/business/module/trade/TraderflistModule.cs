@@ -49,8 +49,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
 					// assignment then throws, sending the run to OnException. User name and token
 					// always come from the current context.
 					GetMessageInfoListRequest getMessageInfoListRequest = businessModuleExecuteContext.CurrentParameters[StringTable.Get(31124)] as GetMessageInfoListRequest;
-					((FennoNex.Material.ServiceDataContract.UserSecurityRequest)getMessageInfoListRequest).UserName = businessModuleExecuteContext.CurrentContext.UserName;
-					((FennoNex.Material.ServiceDataContract.UserSecurityRequest)getMessageInfoListRequest).Token = businessModuleExecuteContext.CurrentContext.Token;
+					getMessageInfoListRequest.UserName = businessModuleExecuteContext.CurrentContext.UserName;
+					getMessageInfoListRequest.Token = businessModuleExecuteContext.CurrentContext.Token;
 					// A reply of another type is stored as null.
 					GetMessageInfoListResponse response = WSAgent.Invoke<GetMessageInfoListRequest>(FennoNex.Material.ServiceDataContract.RequestType.GetMessageInfoList.Name, getMessageInfoListRequest) as GetMessageInfoListResponse;
 					dictionary.Add(StringTable.Get(31142), response);

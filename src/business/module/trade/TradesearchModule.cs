@@ -45,8 +45,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
 				// token before sending. A missing or mistyped parameter fails here and lands in
 				// the catch.
 				GetOrderListRequest getOrderListRequest = businessModuleExecuteContext.CurrentParameters[StringTable.Get(30922)] as GetOrderListRequest;
-				((FennoNex.Material.ServiceDataContract.UserSecurityRequest)getOrderListRequest).UserName = businessModuleExecuteContext.CurrentContext.UserName;
-				((FennoNex.Material.ServiceDataContract.UserSecurityRequest)getOrderListRequest).Token = businessModuleExecuteContext.CurrentContext.Token;
+				getOrderListRequest.UserName = businessModuleExecuteContext.CurrentContext.UserName;
+				getOrderListRequest.Token = businessModuleExecuteContext.CurrentContext.Token;
 				GetOrderListResponse response = WSAgent.Invoke<GetOrderListRequest>(FennoNex.Material.ServiceDataContract.RequestType.GetOrderList.Name, getOrderListRequest) as GetOrderListResponse;
 				dictionary.Add(StringTable.Get(30940), response);
 				// OnExecuted sits inside the try, so an exception it throws is also reported

@@ -24,8 +24,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business
             // metadata. The caller's desc is dropped on this path.
             if (ex is protocol.request.MireVoRequestParameterInvalidException)
             {
-                protocol.request.MireVoRequestParameterInvalidException ex2 = ex as protocol.request.MireVoRequestParameterInvalidException;
-                this.OnException(new BusinessExceptionEventArgs(ex, string.Format("使用请求类[{0}]创建请求时，参数[{1}]值无效：{2}", ex2.RequestInfomation.ServiceName, ex2.ParameterInformation.ApplyParam, ex2.Description),(executor is business.module.BusinessModuleExecuteContext ? ((business.module.BusinessModuleExecuteContext)executor).CurrentExecutor : executor)));
+                protocol.request.MireVoRequestParameterInvalidException parameterException = ex as protocol.request.MireVoRequestParameterInvalidException;
+                this.OnException(new BusinessExceptionEventArgs(ex, string.Format("使用请求类[{0}]创建请求时，参数[{1}]值无效：{2}", parameterException.RequestInfomation.ServiceName, parameterException.ParameterInformation.ApplyParam, parameterException.Description),(executor is business.module.BusinessModuleExecuteContext ? ((business.module.BusinessModuleExecuteContext)executor).CurrentExecutor : executor)));
             }
             else
             {

@@ -36,10 +36,10 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.user
         {
             try
             {
-                BusinessModuleExecuteContext c;
+                BusinessModuleExecuteContext executeContext;
                 if (context != null && context is BusinessModuleExecuteContext)
                 {
-                    c = (BusinessModuleExecuteContext)context;
+                    executeContext = (BusinessModuleExecuteContext)context;
                 }
                 else
                 {
@@ -51,20 +51,20 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.user
                 try
                 {
                     //执行模块之前执行方法
-                    OnExecute(c);
+                    OnExecute(executeContext);
                     //返回的结果集对象
-                    Dictionary<string, object> ptes = new Dictionary<string, object>();
+                    Dictionary<string, object> outputs = new Dictionary<string, object>();
                     //结果代码
                     BusinessModuleExecuteResult result = BusinessModuleExecuteResult.SUCCESS;
                     //当前请求的参数转化成该模块的参数类型
-                    var item = c.CurrentParameters["request"] as GetCurrentVersionRequest;
-                    // If the "request" entry is not a GetCurrentVersionRequest, item is null and
+                    var request = executeContext.CurrentParameters["request"] as GetCurrentVersionRequest;
+                    // If the "request" entry is not a GetCurrentVersionRequest, request is null and
                     // is passed on as null.
-                    var queryPrice = WSAgent.Invoke(RequestType.GetCurrentVersion.Name, item);
+                    var reply = WSAgent.Invoke(RequestType.GetCurrentVersion.Name, request);
 
-                    // A null reply sets ERROR_STATUS and leaves ptes empty. OnExecuted still runs
+                    // A null reply sets ERROR_STATUS and leaves outputs empty. OnExecuted still runs
                     // with that result.
-                    if (queryPrice == null)
+                    if (reply == null)
                     {
                         result = BusinessModuleExecuteResult.ERROR_STATUS;
                     }
@@ -72,17 +72,17 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.user
                     {
                         // A reply of another type makes response null. That null is still added
                         // under "response" and the result stays SUCCESS.
-                        GetCurrentVersionResponse response = queryPrice as GetCurrentVersionResponse;
-                        ptes.Add("response", response);
+                        GetCurrentVersionResponse response = reply as GetCurrentVersionResponse;
+                        outputs.Add("response", response);
 
                     }
                     //调用模块执行完毕前执行的方法，实际模型尽量在这里做状态的变更和相关异常的捕获。
-                    OnExecuted(c, result, ptes);
+                    OnExecuted(executeContext, result, outputs);
                 }
                 catch (Exception ex)
                 {
                     //如果有异常调用异常方法，实际模型尽量在这里做异常的捕获。
-                    OnException(ex, string.Format("业务端发生异常，模块:{0}[{1}],原因:{2}。", ModuleInfo.BlockType, ModuleInfo.Name, ex.Message), c);
+                    OnException(ex, string.Format("业务端发生异常，模块:{0}[{1}],原因:{2}。", ModuleInfo.BlockType, ModuleInfo.Name, ex.Message), executeContext);
                 }  
             }
             catch (Exception)

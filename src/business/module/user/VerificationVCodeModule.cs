@@ -42,7 +42,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.user
                 RequestTypeStruct type = RequestType.UpdatePwdByVcode;
                 // A non-success result code arrives here as an exception and lands in the catch.
                 // On success, OnExecuted receives an empty fields dictionary.
-                object strRequestBody = WSAgent.Invoke<UpdatePwdByVcodeRequest>(type.Name, request);
+                WSAgent.Invoke<UpdatePwdByVcodeRequest>(type.Name, request);
 
                 OnExecuted(executeContext, result, fields);
             }

@@ -43,28 +43,28 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
                     var finalResult = new Dictionary<String, Object>();
                     var executeResult = BusinessModuleExecuteResult.SUCCESS;
 
-                    var credentials = new TradeTemplateGetRequest();
-                    credentials.AutoApply(executeContext.CurrentParameters);
+                    var request = new TradeTemplateGetRequest();
+                    request.AutoApply(executeContext.CurrentParameters);
                     // Whatever AutoApply copied into UserId and Token is replaced by the session's
                     // values, so the request always carries the logged-on user.
-                    credentials.UserId = executeContext.CurrentContext.UserId;
-                    credentials.Token = executeContext.CurrentContext.Token;
+                    request.UserId = executeContext.CurrentContext.UserId;
+                    request.Token = executeContext.CurrentContext.Token;
 
-                    var result = credentials.Execute(executeContext.CurrentConfig);
+                    var response = request.Execute(executeContext.CurrentConfig);
 
                     // A server error is still passed to OnExecuted as ERROR_STATUS with Message
                     // and MessageCode. It does not go to OnException.
-                    if (result.StatusInformation.IsError)
+                    if (response.StatusInformation.IsError)
                     {
                         executeResult = BusinessModuleExecuteResult.ERROR_STATUS;
-                        finalResult.Add("Message", result.StatusInformation.Description);
-                        finalResult.Add("MessageCode", result.StatusInformation.StatusCode);
+                        finalResult.Add("Message", response.StatusInformation.Description);
+                        finalResult.Add("MessageCode", response.StatusInformation.StatusCode);
                     }
                     else
                     {
                         // On success the dictionary is replaced by the response fields, so the
                         // result keys depend entirely on the response.
-                        finalResult = result.Fields;
+                        finalResult = response.Fields;
                     }
 
                     this.OnExecuted(executeContext, executeResult, finalResult);

@@ -60,20 +60,20 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
 
             // "Touch" is passed as the session key, so it must be the seller's authorised session
             // for both this call and the address calls.
-            LogisticsOnlineSendResponse Result = topClient.Execute(req, currentContext.CurrentParameters.GetValueOrDefault("Touch", String.Empty) as String);
+            LogisticsOnlineSendResponse response = topClient.Execute(req, currentContext.CurrentParameters.GetValueOrDefault("Touch", String.Empty) as String);
             // "result" holds TIMEOUT on a null response, false on an error and the shipping flag
             // on success, so readers must handle both types.
-            if(Result==null){
+            if(response==null){
                 resultMap.Add("result", BusinessModuleExecuteResult.TIMEOUT);
             }
-            else if (Result.IsError)
+            else if (response.IsError)
             {
-                resultMap.Add("err", Result.SubErrMsg);
+                resultMap.Add("err", response.SubErrMsg);
                 resultMap.Add("result", false);
             }
             else
             {
-                resultMap.Add("result", Result.Shipping.IsSuccess);
+                resultMap.Add("result", response.Shipping.IsSuccess);
             }
 
             OnExecuted(currentContext, businessModuleExecuteResult, resultMap);
@@ -94,28 +94,28 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
 
             ITopClient client = new DefaultTopClient(url, appKey, appSecret);
 
-            LogisticsAddressSearchRequest req1 = new LogisticsAddressSearchRequest();
-            req1.Rdef = "true";
-            LogisticsAddressSearchResponse rsp1 = client.Execute(req1, sessionKey);
+            LogisticsAddressSearchRequest searchRequest = new LogisticsAddressSearchRequest();
+            searchRequest.Rdef = "true";
+            LogisticsAddressSearchResponse searchResponse = client.Execute(searchRequest, sessionKey);
             // A failed search adds nothing. A null Addresses list is treated the same as an empty one.
-            if (!rsp1.IsError && (rsp1.Addresses == null || rsp1.Addresses.Count == 0))
+            if (!searchResponse.IsError && (searchResponse.Addresses == null || searchResponse.Addresses.Count == 0))
             {
-                LogisticsAddressAddRequest req2 = new LogisticsAddressAddRequest();
-                req2.ContactName = "示例网络科技有限公司";
-                req2.Province = "上海";
-                req2.City = "上海";
-                req2.Country = "青浦区";
-                req2.Addr = "示例路100号";
-                req2.ZipCode = "123456";
-                req2.Phone = "021-00000000";
-                req2.MobilePhone = "13800000000";
-                req2.SellerCompany = "示例网络科技有限公司";
-                req2.Memo = "已发货";
+                LogisticsAddressAddRequest addRequest = new LogisticsAddressAddRequest();
+                addRequest.ContactName = "示例网络科技有限公司";
+                addRequest.Province = "上海";
+                addRequest.City = "上海";
+                addRequest.Country = "青浦区";
+                addRequest.Addr = "示例路100号";
+                addRequest.ZipCode = "123456";
+                addRequest.Phone = "021-00000000";
+                addRequest.MobilePhone = "13800000000";
+                addRequest.SellerCompany = "示例网络科技有限公司";
+                addRequest.Memo = "已发货";
                 // GetDef and CancelDef make the new address the default for both pickup and
                 // returns.
-                req2.GetDef = true;
-                req2.CancelDef = true;
-                LogisticsAddressAddResponse rsp2 = client.Execute(req2, sessionKey);
+                addRequest.GetDef = true;
+                addRequest.CancelDef = true;
+                LogisticsAddressAddResponse addResponse = client.Execute(addRequest, sessionKey);
             }
            
             

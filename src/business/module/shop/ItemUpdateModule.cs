@@ -58,8 +58,8 @@ if (context != null && context is BusinessModuleExecuteContext)
                     uwr.Token = currentContext.CurrentContext.Token;
                     // The response is stored under "Result" with a capital R even when the cast
                     // yields null, and the status stays SUCCESS whatever the response says.
-                    UpdateWaresResponse Result = WSAgent.Invoke(RequestType.UpdateWares.Name, uwr) as UpdateWaresResponse;
-                    resultMap.Add("Result", Result);
+                    UpdateWaresResponse response = WSAgent.Invoke(RequestType.UpdateWares.Name, uwr) as UpdateWaresResponse;
+                    resultMap.Add("Result", response);
 
 
                     OnExecuted(currentContext, businessModuleExecuteResult, resultMap);

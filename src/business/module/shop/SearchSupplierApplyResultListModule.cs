@@ -49,9 +49,9 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.shop
                 GetDistributionedWaresListRequest gdwa = currentContext.CurrentParameters["gdwa"] as GetDistributionedWaresListRequest ;
                 // A response of another type becomes null and is still stored under "result" with
                 // SUCCESS.
-                GetDistributionedWaresListResponse Result = WSAgent.Invoke(RequestType.GetDistributionedWaresList.Name, gdwa) as GetDistributionedWaresListResponse;
+                GetDistributionedWaresListResponse response = WSAgent.Invoke(RequestType.GetDistributionedWaresList.Name, gdwa) as GetDistributionedWaresListResponse;
 
-                resultMap.Add("result", Result);
+                resultMap.Add("result", response);
                 
                 OnExecuted(currentContext, businessModuleExecuteResult, resultMap);
             }

@@ -51,30 +51,30 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.user
                     QueryUserInfoRequest uq = currentContext.CurrentParameters["uq"] as QueryUserInfoRequest;
                     uq.UserName = currentContext.CurrentContext.UserName;
                     uq.Token = currentContext.CurrentContext.Token;
-                    QueryUserInfoResponse Result = WSAgent.Invoke(RequestType.QueryUserInfo.Name, uq) as QueryUserInfoResponse;
+                    QueryUserInfoResponse response = WSAgent.Invoke(RequestType.QueryUserInfo.Name, uq) as QueryUserInfoResponse;
 
 
-                    resultMap.Add("userInfoContent", Result.UserInfo);
+                    resultMap.Add("userInfoContent", response.UserInfo);
 
                     // The user and level must be stored before the refreshes below, so the engines
                     // rebuild their lists for the new level.
-                    currentContext.CurrentContext.User = Result.UserInfo;
-                    currentContext.CurrentContext.UserId = Result.UserInfo.UserID.ToString();
+                    currentContext.CurrentContext.User = response.UserInfo;
+                    currentContext.CurrentContext.UserId = response.UserInfo.UserID.ToString();
 
 
 
                     // The default engine is refreshed only when the level changed, while the
                     // current engine is refreshed every time.
-                    if (currentContext.CurrentContext.UserLevelInt != Result.UserInfo.UserLevel)
+                    if (currentContext.CurrentContext.UserLevelInt != response.UserInfo.UserLevel)
                     {
-                        currentContext.CurrentContext.UserLevelInt = Result.UserInfo.UserLevel;
+                        currentContext.CurrentContext.UserLevelInt = response.UserInfo.UserLevel;
                         BusinessEngine.Default.RefreshEngine();
                     }
                     //重新加载功能列表
                     currentContext.CurrentEngine.RefreshEngine();
                     // The session token must be non-null here. A mismatch starts a logout through
                     // the current engine before OnExecuted reports success.
-                    if (!currentContext.CurrentContext.Token.Equals(Result.UserInfo.Token)) {
+                    if (!currentContext.CurrentContext.Token.Equals(response.UserInfo.Token)) {
                         currentContext.CurrentEngine.Execute(BusinessEngine.BUSINESS_NAME_USER, BusinessEngine.BUSINESS_USER_LOGINOUT, new Dictionary<string, object> { { "Request", new LogoutRequest { UserName = uq.UserName, Token = uq.Token } } }, this);
                     }
                     OnExecuted(currentContext, businessModuleExecuteResult, resultMap);

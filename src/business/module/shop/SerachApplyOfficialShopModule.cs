@@ -133,12 +133,9 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.shop
         {
             // Static helper that calls the service directly. No module events are raised,
             // exceptions reach the caller, and a response of another type comes back as null.
-            QueryRecommandInfoListResponse Result =
-                    WSAgent.Invoke(
+            return WSAgent.Invoke(
                         RequestType.QueryRecommandInfoList.Name,
                         request) as QueryRecommandInfoListResponse;
-
-            return Result;
         }
         
         /// <summary>
@@ -148,12 +145,9 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.shop
         {
             // Uses the same request type as SearchByCondition but bypasses the module. Credentials
             // are sent only if the caller has set them on the request.
-            QueryWarseByConditionListResponse Result =
-                    WSAgent.Invoke(
+            return WSAgent.Invoke(
                         RequestType.QueryWarseByConditionList.Name,
                         request) as QueryWarseByConditionListResponse;
-
-            return Result;
         }
     }
 

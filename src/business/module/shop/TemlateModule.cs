@@ -11,8 +11,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.shop
         public static QueryTemplateByIdResponse getTemplateByTid(QueryTemplateByIdRequest request)
         {
 
-            QueryTemplateByIdResponse response = WSAgent.Invoke(RequestType.QueryTemplateById.Name, request) as QueryTemplateByIdResponse;
-            return response;
+            return WSAgent.Invoke(RequestType.QueryTemplateById.Name, request) as QueryTemplateByIdResponse;
         }
 
     }

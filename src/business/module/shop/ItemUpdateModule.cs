@@ -64,10 +64,10 @@ if (context != null && context is BusinessModuleExecuteContext)
 
                     OnExecuted(currentContext, businessModuleExecuteResult, resultMap);
                 }
-                catch (Exception exj)
+                catch (Exception ex)
                 {
 
-                    OnException(exj, String.Format("加载模块{0}->{1}发生异常,原因:{2}", ModuleInfo.BlockType, ModuleInfo.Name, exj.Message), currentContext);
+                    OnException(ex, String.Format("加载模块{0}->{1}发生异常,原因:{2}", ModuleInfo.BlockType, ModuleInfo.Name, ex.Message), currentContext);
                 }
 
 

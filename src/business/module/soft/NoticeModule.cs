@@ -41,7 +41,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.soft
 				try
 				{
 					OnExecute(businessModuleExecuteContext);
-					Dictionary<string, object> dictionary = new Dictionary<string, object>();
+					Dictionary<string, object> outputs = new Dictionary<string, object>();
 					BusinessModuleExecuteResult result = BusinessModuleExecuteResult.SUCCESS;
 					NoticeRequest noticeRequest = new NoticeRequest();
 					// Fills the request from the parameters first, then sets UserId and Token, so
@@ -56,14 +56,14 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.soft
 					if (noticeResponse.StatusInformation.IsError)
 					{
 						result = BusinessModuleExecuteResult.ERROR_STATUS;
-						dictionary.Add(StringTable.Get(31490), noticeResponse.StatusInformation.Description);
-						dictionary.Add(StringTable.Get(31514), noticeResponse.StatusInformation.StatusCode);
+						outputs.Add(StringTable.Get(31490), noticeResponse.StatusInformation.Description);
+						outputs.Add(StringTable.Get(31514), noticeResponse.StatusInformation.StatusCode);
 					}
 					else
 					{
-						dictionary = noticeResponse.Fields;
+						outputs = noticeResponse.Fields;
 					}
-					OnExecuted(businessModuleExecuteContext, result, dictionary);
+					OnExecuted(businessModuleExecuteContext, result, outputs);
 					// Checked only after OnExecuted, so the notice result is delivered before the
 					// follow-up module runs with empty parameters. If that run throws, OnException
 					// is reported for a call that already completed.

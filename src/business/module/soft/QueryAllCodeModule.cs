@@ -38,7 +38,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.soft
 			{
 				throw new InvalidOperationException(StringTable.Get(31252));
 			}
-			Dictionary<string, object> dictionary = new Dictionary<string, object>();
+			Dictionary<string, object> outputs = new Dictionary<string, object>();
 			BusinessModuleExecuteResult result = BusinessModuleExecuteResult.SUCCESS;
 			try
 			{
@@ -49,14 +49,14 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.soft
 				GetActiveCodeListResponse getActiveCodeListResponse = WSAgent.Invoke<GetActiveCodeListRequest>(FennoNex.Material.ServiceDataContract.RequestType.GetActiveCodeList.Name, getActiveCodeListRequest) as GetActiveCodeListResponse;
 				// Only ActivateInfoList is passed on, not the whole reply. A null or other-typed
 				// reply throws here and is handled as a failure.
-				dictionary.Add(StringTable.Get(31306), getActiveCodeListResponse.ActivateInfoList);
+				outputs.Add(StringTable.Get(31306), getActiveCodeListResponse.ActivateInfoList);
 				// An exception from OnExecuted is also caught and reported as a failure.
-				OnExecuted(businessModuleExecuteContext, result, dictionary);
+				OnExecuted(businessModuleExecuteContext, result, outputs);
 			}
 			catch (Exception ex)
 			{
-				dictionary.Add(StringTable.Get(31326), BusinessModuleExecuteResult.NIC_FAIL);
-				dictionary.Add(StringTable.Get(31342), ex.Message);
+				outputs.Add(StringTable.Get(31326), BusinessModuleExecuteResult.NIC_FAIL);
+				outputs.Add(StringTable.Get(31342), ex.Message);
 				OnException(ex, string.Format(StringTable.Get(31366), base.ModuleInfo.BlockType, base.ModuleInfo.Name, ex.Message), businessModuleExecuteContext);
 			}
 		}

@@ -44,7 +44,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
 					// Called before the request is taken from the parameters, so it runs even if
 					// that lookup fails.
 					OnExecute(businessModuleExecuteContext);
-					Dictionary<string, object> dictionary = new Dictionary<string, object>();
+					Dictionary<string, object> outputs = new Dictionary<string, object>();
 					BusinessModuleExecuteResult result = BusinessModuleExecuteResult.SUCCESS;
 					// A missing key raises KeyNotFoundException. A value that is not a
 					// DisAgreeRefundRequest turns into null, and the credential assignments then
@@ -55,10 +55,10 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
 					disAgreeRefundRequest.Token = businessModuleExecuteContext.CurrentContext.Token;
 					// A reply that is not a DisAgreeRefundResponse is passed on as null.
 					DisAgreeRefundResponse response = WSAgent.Invoke<DisAgreeRefundRequest>(FennoNex.Material.ServiceDataContract.RequestType.DisAgreeRefund.Name, disAgreeRefundRequest) as DisAgreeRefundResponse;
-					dictionary.Add(StringTable.Get(30778), response);
+					outputs.Add(StringTable.Get(30778), response);
 					// Reported as SUCCESS whenever the call returns; the outcome of the refusal is
 					// only in the stored response.
-					OnExecuted(businessModuleExecuteContext, result, dictionary);
+					OnExecuted(businessModuleExecuteContext, result, outputs);
 				}
 				catch (Exception ex)
 				{

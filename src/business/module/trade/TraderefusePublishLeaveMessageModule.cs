@@ -44,7 +44,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
 					// Called before the parameter is read, so it runs even when the lookup or the
 					// service call below then fails.
 					OnExecute(businessModuleExecuteContext);
-					Dictionary<string, object> dictionary = new Dictionary<string, object>();
+					Dictionary<string, object> outputs = new Dictionary<string, object>();
 					BusinessModuleExecuteResult result = BusinessModuleExecuteResult.SUCCESS;
 					// A missing key throws, and a value of another type becomes null, which then
 					// fails on the credential assignment; both end in OnException. UserName and
@@ -54,9 +54,9 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
 					sendMessageRequest.Token = businessModuleExecuteContext.CurrentContext.Token;
 					// A reply of another type is stored as null.
 					SendMessageResponse response = WSAgent.Invoke<SendMessageRequest>(FennoNex.Material.ServiceDataContract.RequestType.SendMessage.Name, sendMessageRequest) as SendMessageResponse;
-					dictionary.Add(StringTable.Get(30616), response);
+					outputs.Add(StringTable.Get(30616), response);
 					// The result is always SUCCESS here; the reply's own status is not inspected.
-					OnExecuted(businessModuleExecuteContext, result, dictionary);
+					OnExecuted(businessModuleExecuteContext, result, outputs);
 				}
 				catch (Exception ex)
 				{

@@ -43,7 +43,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
 					// Runs before the parameter lookup, so it is invoked even when that lookup
 					// fails.
 					OnExecute(businessModuleExecuteContext);
-					Dictionary<string, object> dictionary = new Dictionary<string, object>();
+					Dictionary<string, object> outputs = new Dictionary<string, object>();
 					BusinessModuleExecuteResult result = BusinessModuleExecuteResult.SUCCESS;
 					// The as cast gives null for a value of another type, and the UserName
 					// assignment then throws, sending the run to OnException. User name and token
@@ -53,9 +53,9 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
 					getMessageInfoListRequest.Token = businessModuleExecuteContext.CurrentContext.Token;
 					// A reply of another type is stored as null.
 					GetMessageInfoListResponse response = WSAgent.Invoke<GetMessageInfoListRequest>(FennoNex.Material.ServiceDataContract.RequestType.GetMessageInfoList.Name, getMessageInfoListRequest) as GetMessageInfoListResponse;
-					dictionary.Add(StringTable.Get(31142), response);
+					outputs.Add(StringTable.Get(31142), response);
 					// The result is SUCCESS for any call that completes.
-					OnExecuted(businessModuleExecuteContext, result, dictionary);
+					OnExecuted(businessModuleExecuteContext, result, outputs);
 				}
 				catch (Exception ex)
 				{

@@ -37,7 +37,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
 				throw new InvalidOperationException(StringTable.Get(30888));
 			}
 			// Created before the try so the catch can add the error message and NIC_FAIL to it.
-			Dictionary<string, object> dictionary = new Dictionary<string, object>();
+			Dictionary<string, object> outputs = new Dictionary<string, object>();
 			try
 			{
 				OnExecute(businessModuleExecuteContext);
@@ -48,15 +48,15 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
 				getOrderListRequest.UserName = businessModuleExecuteContext.CurrentContext.UserName;
 				getOrderListRequest.Token = businessModuleExecuteContext.CurrentContext.Token;
 				GetOrderListResponse response = WSAgent.Invoke<GetOrderListRequest>(FennoNex.Material.ServiceDataContract.RequestType.GetOrderList.Name, getOrderListRequest) as GetOrderListResponse;
-				dictionary.Add(StringTable.Get(30940), response);
+				outputs.Add(StringTable.Get(30940), response);
 				// OnExecuted sits inside the try, so an exception it throws is also reported
 				// through OnException after it has started with SUCCESS.
-				OnExecuted(businessModuleExecuteContext, BusinessModuleExecuteResult.SUCCESS, dictionary);
+				OnExecuted(businessModuleExecuteContext, BusinessModuleExecuteResult.SUCCESS, outputs);
 			}
 			catch (Exception ex)
 			{
-				dictionary.Add(StringTable.Get(30960), ex.Message);
-				dictionary.Add(StringTable.Get(30984), BusinessModuleExecuteResult.NIC_FAIL);
+				outputs.Add(StringTable.Get(30960), ex.Message);
+				outputs.Add(StringTable.Get(30984), BusinessModuleExecuteResult.NIC_FAIL);
 				OnException(ex, string.Format(StringTable.Get(31000), base.ModuleInfo.BlockType, base.ModuleInfo.Name, ex.Message), businessModuleExecuteContext);
 			}
 		}

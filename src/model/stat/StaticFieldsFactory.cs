@@ -351,10 +351,9 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                     var pathOne = manifestNames.First(n => n.ToLower().IndexOf("outlookoneattributedataxml") > -1);
                     var pathTwo = manifestNames.First(n => n.ToLower().IndexOf("outlooktwoattributedataxml") > -1);
                     // Names cross over here. The "three" resource is read into strXmlOne, parsed
-                    // as xRootThree, and its props are called xeProvinces. The "one" resource ends
-                    // up as xRootOne and xeCitys, and the "two" resource as xRootTwo and
-                    // xeDistricts. The province, city and district names carry no geographic
-                    // meaning in this getter.
+                    // as xRootThree, and its props are called xePropThrees. The "one" resource ends
+                    // up as xRootOne and xePropOnes, and the "two" resource as xRootTwo and
+                    // xePropTwos.
                     Stream manifestResourceStreamOne = typeof(StaticFieldsFactory).Assembly.GetManifestResourceStream(path);
                     Stream manifestResourceStreamTwo = typeof(StaticFieldsFactory).Assembly.GetManifestResourceStream(pathOne);
                     Stream manifestResourceStreamThree = typeof(StaticFieldsFactory).Assembly.GetManifestResourceStream(pathTwo);
@@ -378,7 +377,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                     strXmlOne = strXmlOne.Substring(strXmlOne.IndexOf("<outlookthreeAttribute>"), strXmlOne.LastIndexOf("</outlookthreeAttribute>") + "</outlookthreeAttribute>".Length - strXmlOne.IndexOf("<outlookthreeAttribute>"));
                     strXmlTwo = strXmlTwo.Substring(strXmlTwo.IndexOf("<outlookoneAttribute>"), strXmlTwo.LastIndexOf("</outlookoneAttribute>") + "</outlookoneAttribute>".Length - strXmlTwo.IndexOf("<outlookoneAttribute>"));
                     strXmlThree = strXmlThree.Substring(strXmlThree.IndexOf("<outlooktwoAttribute>"), strXmlThree.LastIndexOf("</outlooktwoAttribute>") + "</outlooktwoAttribute>".Length - strXmlThree.IndexOf("<outlooktwoAttribute>"));
-                    int result, result2;
+                    int salePropId, topClassId;
                     using (XmlReader xmlReaderOne = XmlReader.Create(new StringReader(strXmlOne)))
                     using (XmlReader xmlReaderTwo = XmlReader.Create(new StringReader(strXmlTwo)))
                     using (XmlReader xmlReaderThree = XmlReader.Create(new StringReader(strXmlThree)))
@@ -386,9 +385,9 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                         XElement xRootThree = XElement.Load(xmlReaderOne);
                         XElement xRootOne = XElement.Load(xmlReaderTwo);
                         XElement xRootTwo = XElement.Load(xmlReaderThree);
-                        IEnumerable<XElement> xeProvinces = xRootThree.Element("propthree").Elements("prop");
-                        IEnumerable<XElement> xeCitys = xRootOne.Element("propone").Elements("prop");
-                        IEnumerable<XElement> xeDistricts = xRootTwo.Element("proptwo").Elements("prop");
+                        IEnumerable<XElement> xePropThrees = xRootThree.Element("propthree").Elements("prop");
+                        IEnumerable<XElement> xePropOnes = xRootOne.Element("propone").Elements("prop");
+                        IEnumerable<XElement> xePropTwos = xRootTwo.Element("proptwo").Elements("prop");
                         // The join walks each level-two prop in file order. The first join
                         // collects level-one props whose "pid" equals its "pidvalue", and the
                         // second collects level-three props whose "pid" equals that same
@@ -397,12 +396,12 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                         // are ignored. A level-two prop with no match on either side makes First
                         // throw InvalidOperationException during the loop, which ends the whole
                         // load.
-                        var list = xeDistricts.GroupJoin(
-                        xeCitys,
+                        var list = xePropTwos.GroupJoin(
+                        xePropOnes,
                         r => r.Element("pidvalue").Value,
                         c => c.Element("pid").Value,
                         (r, rc) => new { r, rc }).GroupJoin(
-                        xeProvinces, s => s.r.Element("pidvalue").Value,
+                        xePropThrees, s => s.r.Element("pidvalue").Value,
                         name => name.Element("pid").Value,
                         (c, rs) => new
                         {
@@ -422,12 +421,12 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                             // TryParse writes 0 on failure. The filter drops entries whose SalePropID
                             // is 0 or not an integer, and entries whose TOPClassID is not an integer
                             // or reads exactly −99.
-                            result = result2 = -99;
-                            int.TryParse(info.SalePropID, out result);
-                            if (!int.TryParse(info.TOPClassID, out result2)) result2 = -99;
-                            if (result != 0 && result2 != -99)
+                            salePropId = topClassId = -99;
+                            int.TryParse(info.SalePropID, out salePropId);
+                            if (!int.TryParse(info.TOPClassID, out topClassId)) topClassId = -99;
+                            if (salePropId != 0 && topClassId != -99)
                             {
-                                _ShopItemSalePropInstance.Add(new ShopItemSalePropModel(result, info.PropOneName, info.PropOneID, info.PropTwoName, info.PropTwoID, info.PropThreeName, info.PropThreeID, result2));
+                                _ShopItemSalePropInstance.Add(new ShopItemSalePropModel(salePropId, info.PropOneName, info.PropOneID, info.PropTwoName, info.PropTwoID, info.PropThreeName, info.PropThreeID, topClassId));
                             }
                         }
                     }
@@ -452,7 +451,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                     var pathOne = manifestNames.First(n => n.ToLower().IndexOf("outlookpropertyonedataxml") > -1);
                     var pathTwo = manifestNames.First(n => n.ToLower().IndexOf("outlookpropertytwodataxml") > -1);
                     // The same crossover of names as in the sale props applies: the "three"
-                    // resource becomes strXmlOne, xRootThree and xeProvinces.
+                    // resource becomes strXmlOne, xRootThree and xePropThrees.
                     Stream manifestResourceStreamOne = typeof(StaticFieldsFactory).Assembly.GetManifestResourceStream(path);
                     Stream manifestResourceStreamTwo = typeof(StaticFieldsFactory).Assembly.GetManifestResourceStream(pathOne);
                     Stream manifestResourceStreamThree = typeof(StaticFieldsFactory).Assembly.GetManifestResourceStream(pathTwo);
@@ -474,7 +473,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                     strXmlOne = strXmlOne.Substring(strXmlOne.IndexOf("<outlookthreeProperty>"), strXmlOne.LastIndexOf("</outlookthreeProperty>") + "</outlookthreeProperty>".Length - strXmlOne.IndexOf("<outlookthreeProperty>"));
                     strXmlTwo = strXmlTwo.Substring(strXmlTwo.IndexOf("<outlookoneProperty>"), strXmlTwo.LastIndexOf("</outlookoneProperty>") + "</outlookoneProperty>".Length - strXmlTwo.IndexOf("<outlookoneProperty>"));
                     strXmlThree = strXmlThree.Substring(strXmlThree.IndexOf("<outlooktwoProperty>"), strXmlThree.LastIndexOf("</outlooktwoProperty>") + "</outlooktwoProperty>".Length - strXmlThree.IndexOf("<outlooktwoProperty>"));
-                    int result, result2;
+                    int valueId, propNamePid;
                     using (XmlReader xmlReaderOne = XmlReader.Create(new StringReader(strXmlOne)))
                     using (XmlReader xmlReaderTwo = XmlReader.Create(new StringReader(strXmlTwo)))
                     using (XmlReader xmlReaderThree = XmlReader.Create(new StringReader(strXmlThree)))
@@ -482,20 +481,20 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                         XElement xRootThree = XElement.Load(xmlReaderOne);
                         XElement xRootOne = XElement.Load(xmlReaderTwo);
                         XElement xRootTwo = XElement.Load(xmlReaderThree);
-                        IEnumerable<XElement> xeProvinces = xRootThree.Element("propthree").Elements("prop");
-                        IEnumerable<XElement> xeCitys = xRootOne.Element("propone").Elements("prop");
-                        IEnumerable<XElement> xeDistricts = xRootTwo.Element("proptwo").Elements("prop");
+                        IEnumerable<XElement> xePropThrees = xRootThree.Element("propthree").Elements("prop");
+                        IEnumerable<XElement> xePropOnes = xRootOne.Element("propone").Elements("prop");
+                        IEnumerable<XElement> xePropTwos = xRootTwo.Element("proptwo").Elements("prop");
 
                         // Same pattern as the sale props, with different keys. Level-one props
                         // match on "vid", and level-three props match on their own "pidvalue".
                         // PropNamePID is read from the level-three "equalprice" element, and that
                         // value is parsed and filtered below.
-                        var list = xeDistricts.GroupJoin(
-                        xeCitys,
+                        var list = xePropTwos.GroupJoin(
+                        xePropOnes,
                         r => r.Element("pidvalue").Value,
                         c => c.Element("vid").Value,
                         (r, rc) => new { r, rc }).GroupJoin(
-                        xeProvinces, s => s.r.Element("pidvalue").Value,
+                        xePropThrees, s => s.r.Element("pidvalue").Value,
                         value => value.Element("pidvalue").Value,
                         (c, rs) => new
                         {
@@ -510,13 +509,13 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                         {
                             // Same parsing rule as the sale props: a zero or unparsable ValueID is
                             // dropped, and so is a PropNamePID that is not an integer or reads −99.
-                            // The model receives the PropNamePID text, not result2.
-                            result = result2 = -99;
-                            int.TryParse(info.ValueID, out result);
-                            if (!int.TryParse(info.PropNamePID, out result2)) result2 = -99;
-                            if (result != 0 && result2 != -99)
+                            // The model receives the PropNamePID text, not the parsed propNamePid.
+                            valueId = propNamePid = -99;
+                            int.TryParse(info.ValueID, out valueId);
+                            if (!int.TryParse(info.PropNamePID, out propNamePid)) propNamePid = -99;
+                            if (valueId != 0 && propNamePid != -99)
                             {
-                                _ShopItemSalePropValueInstance.Add(new ShopItemSalePropValueModel(result, info.ValueName, info.PropValueVID, info.PropNamePID, info.PropName));
+                                _ShopItemSalePropValueInstance.Add(new ShopItemSalePropValueModel(valueId, info.ValueName, info.PropValueVID, info.PropNamePID, info.PropName));
                             }
                         }
                     }
@@ -557,11 +556,11 @@ namespace cn.fennonex.desktop.fenxiao.service.model.stat
                         IEnumerable<XElement> xeCitys = xRoot.Element("citys").Elements("city");
                         foreach (var province in xeProvinces)
                         {
-                            var pro = _TemplateAreaSelectedInstance.Provinces.AddProvincesRow(province.Element("provinceid").Value, province.Element("provincename").Value, province.Element("zip").Value);
-                            var distric = xeCitys.Where(c => c.Element("parentprovinceid").Value == province.Element("provinceid").Value);
-                            foreach (var item in distric)
+                            var provinceRow = _TemplateAreaSelectedInstance.Provinces.AddProvincesRow(province.Element("provinceid").Value, province.Element("provincename").Value, province.Element("zip").Value);
+                            var citys = xeCitys.Where(c => c.Element("parentprovinceid").Value == province.Element("provinceid").Value);
+                            foreach (var city in citys)
                             {
-                                _TemplateAreaSelectedInstance.Cities.AddCitiesRow(item.Element("cityid").Value, item.Element("cityname").Value, item.Element("zip").Value, pro);
+                                _TemplateAreaSelectedInstance.Cities.AddCitiesRow(city.Element("cityid").Value, city.Element("cityname").Value, city.Element("zip").Value, provinceRow);
                             }
                         }
                     }

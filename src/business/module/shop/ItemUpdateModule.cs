@@ -58,16 +58,16 @@ if (context != null && context is BusinessModuleExecuteContext)
                     uwr.Token = currentContext.CurrentContext.Token;
                     // The response is stored under "Result" with a capital R even when the cast
                     // yields null, and the status stays SUCCESS whatever the response says.
-                    UpdateWaresResponse Result = WSAgent.Invoke(RequestType.UpdateWares.Name, uwr) as UpdateWaresResponse;
-                    resultMap.Add("Result", Result);
+                    UpdateWaresResponse response = WSAgent.Invoke(RequestType.UpdateWares.Name, uwr) as UpdateWaresResponse;
+                    resultMap.Add("Result", response);
 
 
                     OnExecuted(currentContext, businessModuleExecuteResult, resultMap);
                 }
-                catch (Exception exj)
+                catch (Exception ex)
                 {
 
-                    OnException(exj, String.Format("加载模块{0}->{1}发生异常,原因:{2}", ModuleInfo.BlockType, ModuleInfo.Name, exj.Message), currentContext);
+                    OnException(ex, String.Format("加载模块{0}->{1}发生异常,原因:{2}", ModuleInfo.BlockType, ModuleInfo.Name, ex.Message), currentContext);
                 }
 
 
